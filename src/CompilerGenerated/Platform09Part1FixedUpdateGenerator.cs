@@ -1,0 +1,27 @@
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+namespace CompilerGenerated
+{
+    /// <summary>
+    /// Yields WaitForFixedUpdate, so each step of PlatformOneRiseEnumerator runs in the physics
+    /// step.
+    /// </summary>
+    [global::System.Serializable]
+    internal sealed class Platform09Part1FixedUpdateGenerator : global::Boo.Lang.GenericGenerator<global::UnityEngine.WaitForFixedUpdate>
+    {
+        internal Platform_09_1 Owner;
+
+        public Platform09Part1FixedUpdateGenerator(Platform_09_1 self_)
+        {
+            Owner = self_;
+        }
+
+        public override global::System.Collections.Generic.IEnumerator<global::UnityEngine.WaitForFixedUpdate> GetEnumerator()
+        {
+            return new PlatformOneRiseEnumerator(Owner);
+        }
+    }
+}

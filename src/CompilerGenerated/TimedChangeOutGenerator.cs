@@ -1,0 +1,26 @@
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+namespace CompilerGenerated
+{
+    /// <summary>
+    /// Each iteration starts a new TimedChangeOutRoutine for the menu.
+    /// </summary>
+    [global::System.Serializable]
+    internal sealed class TimedChangeOutGenerator : global::Boo.Lang.GenericGenerator<object>
+    {
+        internal menu_Timed_Change_Out Owner;
+
+        public TimedChangeOutGenerator(menu_Timed_Change_Out self_)
+        {
+            Owner = self_;
+        }
+
+        public override global::System.Collections.Generic.IEnumerator<object> GetEnumerator()
+        {
+            return new TimedChangeOutRoutine(Owner);
+        }
+    }
+}

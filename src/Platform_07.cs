@@ -1,0 +1,31 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class Platform_07 : MonoBehaviour
+{
+    private float smoothTime = 0.01f;
+
+    public System.Collections.IEnumerator move_platform()
+    {
+        Vector3 dir = new Vector3(43.5045f, -8.07f, 163.7965f);
+        Vector3 currPos;
+
+
+        while (transform.localPosition != dir)
+        {
+            currPos = transform.position;
+            // Eases from 0.01 toward 2 by 5% a frame: 0.1095, then 0.204. It passes 1 in about 14
+            // frames, where Lerp clamps it.
+            smoothTime = Mathf.Lerp (smoothTime, 2f, 0.05f);
+            transform.position = Vector3.Lerp(currPos, dir, smoothTime);
+            yield return null;
+        }
+    }
+
+    public System.Collections.IEnumerator Main()
+    {
+        yield return new WaitForSeconds(18);
+        yield return StartCoroutine(move_platform());
+    }
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class Platform_09_2 : MonoBehaviour
+{
+     private 			float smoothTime		= 0.01f;
+
+    public void Awake()
+    {
+        // A very large mass keeps colliding bodies from shoving this platform.
+        rigidbody.mass = 10000000;
+    }
+
+    public System.Collections.IEnumerator move_platform()
+    {
+        Vector3 dir = new Vector3(-4.47237f, 375.0343f, 19.0839f);
+        Vector3 currPos;
+
+        while (transform.localPosition != dir)
+        {
+            currPos = transform.position;
+            // The step eases from 0.01 toward 2 by 5% a frame and passes 1 in about 14 frames,
+            // where Lerp clamps it.
+            smoothTime = Mathf.Lerp (smoothTime, 2f, 0.05f);
+            transform.position = Vector3.Lerp(currPos, dir, smoothTime);
+            yield return null;
+        }
+    }
+
+    public System.Collections.IEnumerator Main()
+    {
+        yield return new WaitForSeconds(2);
+        yield return StartCoroutine(move_platform());
+    }
+}
