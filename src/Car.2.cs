@@ -1,14 +1,13 @@
 using UnityEngine;
 using System.Collections;
 
-[System.Serializable]
 public partial class Car : MonoBehaviour {
 
 	/// <summary>
-	/// Unity starts this as a coroutine once; each yield resumes it on the next frame, so
+	/// Start starts this loop once; each yield resumes it on the next frame, so
 	/// Time.deltaTime below is the per-frame step.
 	/// </summary>
-	IEnumerator FixedUpdate () {
+	IEnumerator fly_checker () {
 		while (true)
 		{
 			if (GameManager.pausing == false)
@@ -19,24 +18,24 @@ public partial class Car : MonoBehaviour {
 					// drives the spin scoring and the hang-time timer.
 					if (Wheel.wheeloff == true && Wheel.wheeloff == true && Wheel.wheeloff == true && Wheel.wheeloff == true && this.flyLocked == false)
 					{
-						this.showFly = true;
+						this.offGround = true;
 					}
 					else
 					{
-						// A landing is detected as showFly still being true from the previous
+						// A landing is detected as offGround still being true from the previous
 						// pass. The bump sound plays once, before the flag is cleared.
-						if (GameManager.opt_bumpsound == false && this.showFly == true)
+						if (GameManager.opt_bumpsound == false && this.offGround == true)
 						{
 							if (GameManager.instance.can_sfx())
 							{
 								this.bump.audio.Play();
 							}
 						}
-						this.showFly = false;
+						this.offGround = false;
 					}
 					// Spin only scores while airborne, above 3.5 rad/s, and while showSpin is on.
 					// showTrickmaster turns showSpin off for two seconds after each award.
-					if (this.rigidbody.angularVelocity.magnitude > 3.5f && this.showSpin == true && this.showFly == true)
+					if (this.rigidbody.angularVelocity.magnitude > 3.5f && this.showSpin == true && this.offGround == true)
 					{
 						// Mathf.Round rounds halves to even. For example, 9 rad/s gives 4.5, which
 						// rounds to 4 points this pass.
@@ -53,38 +52,38 @@ public partial class Car : MonoBehaviour {
 					{
 						this.spinningTime = 0;
 					}
-					if (this.showFly == true)
+					if (this.offGround == true)
 					{
 						// The longest threshold is checked first, but each tier has its own flag.
 						// So one 4.5 s jump awards the 1.8 s, 3 s and 4 s tiers once each. The
 						// flags are re-armed only after landing.
 						this.hangtime = this.hangtime + Time.deltaTime;
-						if (this.hangtime > 4 && this.enableHangTimeI == true)
+						if (this.hangtime > 4 && this.canHTI == true)
 						{
 							GameManager.hangTimeI++;
-							if (this.enableHangTimeI == true)
+							if (this.canHTI == true)
 							{
 								this.StartCoroutine(this.playHangtime(this.hangTimeI));
 							}
-							this.enableHangTimeI = false;
+							this.canHTI = false;
 						}
-						if (this.hangtime > 3 && this.enableHangTimeA == true)
+						if (this.hangtime > 3 && this.canHTA == true)
 						{
 							GameManager.hangTimeA++;
-							if (this.enableHangTimeA == true)
+							if (this.canHTA == true)
 							{
 								this.StartCoroutine(this.playHangtime(this.hangTimeA));
 							}
-							this.enableHangTimeA = false;
+							this.canHTA = false;
 						}
-						if (this.hangtime > 1.8f && this.enableHangTime == true)
+						if (this.hangtime > 1.8f && this.canHT == true)
 						{
 							GameManager.hangTime++;
-							if (this.enableHangTime == true)
+							if (this.canHT == true)
 							{
 								this.StartCoroutine(this.playHangtime(this.hangTime));
 							}
-							this.enableHangTime = false;
+							this.canHT = false;
 						}
 					}
 					else
@@ -125,30 +124,30 @@ public partial class Car : MonoBehaviour {
 						}
 						// Touching down re-arms all three hang-time tiers for the next jump.
 						this.hangtime = 0;
-						this.enableHangTime = true;
-						this.enableHangTimeI = true;
-						this.enableHangTimeA = true;
+						this.canHT = true;
+						this.canHTI = true;
+						this.canHTA = true;
 					}
 				}
-				// The collected* fields are snapshots from the previous pass. A counter above its
+				// The old_* fields are snapshots from the previous pass. A counter above its
 				// snapshot means a new award this pass, which triggers the flash.
 				if (GameManager.gameMode == "Trick")
 				{
-					if (this.collectedSuperSpin < GameManager.superSpin)
+					if (this.old_superspin < GameManager.superSpin)
 					{
 						this.StartCoroutine(this.flashTrickmaster(1));
 					}
-					if (this.collectedHangTime < GameManager.hangTime)
+					if (this.old_hangtime < GameManager.hangTime)
 					{
 						this.StartCoroutine(this.showTrickmaster());
 						this.StartCoroutine(this.flashTrickmaster(2));
 					}
-					if (this.collectedHangTimeA < GameManager.hangTimeA)
+					if (this.old_hangtimeA < GameManager.hangTimeA)
 					{
 						this.StartCoroutine(this.showTrickmaster());
 						this.StartCoroutine(this.flashTrickmaster(3));
 					}
-					if (this.collectedHangTimeI < GameManager.hangTimeI)
+					if (this.old_hangtimeI < GameManager.hangTimeI)
 					{
 						this.StartCoroutine(this.showTrickmaster());
 						this.StartCoroutine(this.flashTrickmaster(4));
@@ -157,45 +156,45 @@ public partial class Car : MonoBehaviour {
 					// "Done". The 5-count goal is not zero-padded.
 					if (GameManager.superSpin < 20)
 					{
-						this.collectSuperSpin.text = GameManager.superSpin.ToString().PadLeft(2, '0') + "/20";
+						this.trick_superspin.text = GameManager.superSpin.ToString().PadLeft(2, '0') + "/20";
 					}
 					else
 					{
-						this.collectSuperSpin.text = "Done";
+						this.trick_superspin.text = "Done";
 					}
 					if (GameManager.hangTime < 30)
 					{
-						this.collectHangTime.text = GameManager.hangTime.ToString().PadLeft(2, '0') + "/30";
+						this.trick_hangtime.text = GameManager.hangTime.ToString().PadLeft(2, '0') + "/30";
 					}
 					else
 					{
-						this.collectHangTime.text = "Done";
+						this.trick_hangtime.text = "Done";
 					}
 					if (GameManager.hangTimeA < 10)
 					{
-						this.collectHangTimeA.text = GameManager.hangTimeA.ToString().PadLeft(2, '0') + "/10";
+						this.trick_hangtimeA.text = GameManager.hangTimeA.ToString().PadLeft(2, '0') + "/10";
 					}
 					else
 					{
-						this.collectHangTimeA.text = "Done";
+						this.trick_hangtimeA.text = "Done";
 					}
 					if (GameManager.hangTimeI < 5)
 					{
-						this.collectHangTimeI.text = GameManager.hangTimeI.ToString() + "/5";
+						this.trick_hangtimeI.text = GameManager.hangTimeI.ToString() + "/5";
 					}
 					else
 					{
-						this.collectHangTimeI.text = "Done";
+						this.trick_hangtimeI.text = "Done";
 					}
 					// The snapshots are taken after the comparisons, so each increment flashes
 					// only once.
-					this.collectedSuperSpin = GameManager.superSpin;
-					this.collectedHangTime = GameManager.hangTime;
-					this.collectedHangTimeA = GameManager.hangTimeA;
-					this.collectedHangTimeI = GameManager.hangTimeI;
+					this.old_superspin = GameManager.superSpin;
+					this.old_hangtime = GameManager.hangTime;
+					this.old_hangtimeA = GameManager.hangTimeA;
+					this.old_hangtimeI = GameManager.hangTimeI;
 					// The four labels serve as completion flags. The score scene loads only once
 					// all four read "Done".
-					if (this.collectHangTimeI.text == "Done" && this.collectHangTimeA.text == "Done" && this.collectHangTime.text == "Done" && this.collectSuperSpin.text == "Done")
+					if (this.trick_hangtimeI.text == "Done" && this.trick_hangtimeA.text == "Done" && this.trick_hangtime.text == "Done" && this.trick_superspin.text == "Done")
 					{
 						Application.LoadLevel ("_Scores");
 					}
@@ -425,7 +424,7 @@ public partial class Car : MonoBehaviour {
 		}
 	}
 	
-    IEnumerator OnTriggerEnter(Collider collision) {
+    IEnumerator collectTrigger(Collider collision) {
         // The name of the last trigger debounces repeat hits from the same collider. It is cleared
         // 0.5 s later.
         if (GameManager.last_trig != collision.collider.name) {
@@ -433,11 +432,11 @@ public partial class Car : MonoBehaviour {
             // Bubbles must be taken in order. A bubble counts only when its root object's name
             // equals the current collected count as text.
             if (collision.collider.name.IndexOf("sphere_bubble") > -1) {
-                if (collision.collider.transform.root.gameObject.name != this.collected.ToString()) {
+                if (collision.collider.transform.root.gameObject.name != this.count_1to41.ToString()) {
                     this.StartCoroutine(this.showCollectedError());
                 } else {
-                    this.collected++;
-                    this.collectedText.text = this.collected.ToString().PadLeft(2, '0');
+                    this.count_1to41++;
+                    this.nextBubble.text = this.count_1to41.ToString().PadLeft(2, '0');
                     Instantiate(this.teleport_particle, collision.collider.transform.position, this.transform.rotation);
                     // The whole bubble root is removed, not just the collider.
                     Destroy(collision.collider.transform.root.gameObject as Object);

@@ -9,7 +9,7 @@ using UnityEngine;
 /// "1to21" and "Trick" game modes.
 /// </summary>
 [Serializable]
-public class Car : MonoBehaviour {
+public partial class Car : MonoBehaviour {
 	
 	public GUISkin mySkin;
 	//
@@ -41,10 +41,10 @@ public class Car : MonoBehaviour {
 	private GUIText trick_hangtime;
 	private GUIText trick_hangtimeA;
 	private GUIText trick_hangtimeI;
-	private GUITexture flash_superspin;
-	private GUITexture flash_hangtime;
-	private GUITexture flash_hangtimeA;
-	private GUITexture flash_hangtimeI;
+	private GUITexture spinHelped;
+	private GUITexture hangTimeHelped;
+	private GUITexture hangTimeAHelped;
+	private GUITexture hangTimeIHelped;
 	private GameObject rev_mirror;
 	private GameObject gameStatus;
 	//
@@ -56,8 +56,10 @@ public class Car : MonoBehaviour {
 	public Transform wheelBL;
 	public Transform wheelBR;
 	public Transform audioBonus;
+	public GameObject imgPower;
+	public GameObject timer;
 	//
-	private float flyTime = 0f;
+	private float hangtime = 0f;
 	public bool frontWheelSteering = false;
 	public bool rearWheelSteering = false;
 	public bool frontWheelDrive = false;
@@ -74,12 +76,14 @@ public class Car : MonoBehaviour {
 	public Vector3 centerOfMass;
 	private RaycastHit hit;
 	private bool offGround = true;
+	private bool flyLocked = false;
+	private float spinningTime = 0f;
 	private bool col_onGround = true;
 	private float nextJump = 0f;
 	private float nextReset = 0f;
 	private float nextMirror = 0f;
 	private float spinner = 0f;
-	private bool cansuperspin = false;
+	private bool showSpin = false;
 	private int old_superspin = 0;
 	private int old_hangtime = 0;
 	private int old_hangtimeA = 0;
@@ -105,7 +109,7 @@ public class Car : MonoBehaviour {
 		canHTI = true;
 		canHTA = true;
 		count_1to41 = 0;
-		flyTime = 0f;
+		hangtime = 0f;
 		frontWheelSteering = false;
 		rearWheelSteering = false;
 		frontWheelDrive = false;
@@ -125,7 +129,7 @@ public class Car : MonoBehaviour {
 		nextReset = 0f;
 		nextMirror = 0f;
 		spinner = 0f;
-		cansuperspin = false;
+		showSpin = false;
 		old_superspin = 0;
 		old_hangtime = 0;
 		old_hangtimeA = 0;
@@ -153,16 +157,16 @@ public class Car : MonoBehaviour {
 			trick_hangtime = GameObject.Find("trick_hangtime").guiText;
 			trick_hangtimeA = GameObject.Find("trick_hangtimeA").guiText;
 			trick_hangtimeI = GameObject.Find("trick_hangtimeI").guiText;
-			flash_superspin = GameObject.Find("flash_superspin").guiTexture;
-			flash_hangtime = GameObject.Find("flash_hangtime").guiTexture;
-			flash_hangtimeA = GameObject.Find("flash_hangtimeA").guiTexture;
-			flash_hangtimeI = GameObject.Find("flash_hangtimeI").guiTexture;
-			flash_superspin.enabled = false;
-			flash_hangtime.enabled = false;
-			flash_hangtimeA.enabled = false;
-			flash_hangtimeI.enabled = false;
+			spinHelped = GameObject.Find("flash_superspin").guiTexture;
+			hangTimeHelped = GameObject.Find("flash_hangtime").guiTexture;
+			hangTimeAHelped = GameObject.Find("flash_hangtimeA").guiTexture;
+			hangTimeIHelped = GameObject.Find("flash_hangtimeI").guiTexture;
+			spinHelped.enabled = false;
+			hangTimeHelped.enabled = false;
+			hangTimeAHelped.enabled = false;
+			hangTimeIHelped.enabled = false;
 		}
-		cansuperspin = true;
+		showSpin = true;
 		//Hide/Show the "Rear View"...
 		if (GameManager.opt_mirror)
 			rev_mirror.SetActiveRecursively(true);
@@ -185,7 +189,8 @@ public class Car : MonoBehaviour {
 			trick_hangtimeI.text = RuntimeServices.op_Addition(GameManager.hangTimeI.ToString(), "/5");
 		};
 		StartCoroutine(keyboard_checker());
-		StartCoroutine(trick_checker());
+		StartCoroutine(fly_checker());
+		StartCoroutine(carControls());
 	}
 	
 	public void OnGUI () 
@@ -255,22 +260,22 @@ public class Car : MonoBehaviour {
 				// A flash starts only when a counter rises above the last value seen here.
 				if (GameManager.superSpin > old_superspin)
 				{
-					StartCoroutine("showTrickmaster", new GameObject[] {flash_superspin.gameObject});
+					StartCoroutine("showTrickmaster", new GameObject[] {spinHelped.gameObject});
 					old_superspin = GameManager.superSpin;
 				}
 				if (GameManager.hangTime > old_hangtime)
 				{
-					StartCoroutine("showTrickmaster", new GameObject[] {flash_hangtime.gameObject});
+					StartCoroutine("showTrickmaster", new GameObject[] {hangTimeHelped.gameObject});
 					old_hangtime = GameManager.hangTime;
 				}
 				if (GameManager.hangTimeA > old_hangtimeA)
 				{
-					StartCoroutine("showTrickmaster", new GameObject[] {flash_hangtimeA.gameObject});
+					StartCoroutine("showTrickmaster", new GameObject[] {hangTimeAHelped.gameObject});
 					old_hangtimeA = GameManager.hangTimeA;
 				}
 				if (GameManager.hangTimeI > old_hangtimeI)
 				{
-					StartCoroutine("showTrickmaster", new GameObject[] {flash_hangtimeI.gameObject});
+					StartCoroutine("showTrickmaster", new GameObject[] {hangTimeIHelped.gameObject});
 					old_hangtimeI = GameManager.hangTimeI;
 				}
 			}
@@ -341,24 +346,6 @@ public class Car : MonoBehaviour {
 	    ((Component)collectedError.guiText).gameObject.active = false;
 	}
 	
-	//Trickmaster...
-	public IEnumerator showTrickmaster () {
-	    ((Component)trickmaster.guiText).gameObject.active = true;
-		trickmaster.guiText.enabled = true;
-	    yield return new WaitForSeconds(2);
-	    trickmaster.guiText.enabled = false;
-	    ((Component)trickmaster.guiText).gameObject.active = false;
-	}
-	
-	/// <summary>
-	/// Shows the given object's texture after a 0.5 second delay, for 2 seconds.
-	/// </summary>
-	public IEnumerator flashTrickmaster (object trick) {
-		yield return new WaitForSeconds(0.5f);
-	    ((GameObject)trick).guiTexture.enabled = true;
-	    yield return new WaitForSeconds(2);
-	    ((GameObject)trick).guiTexture.enabled = false;
-	}
 	public IEnumerator showSuperSpin() {
 	    ((Component)superspinout.guiTexture).gameObject.active = true;
 		superspinout.guiTexture.enabled = true;
@@ -370,6 +357,7 @@ public class Car : MonoBehaviour {
 	//Collision...
 	public IEnumerator OnTriggerEnter (Collider collision) 
 	{
+		StartCoroutine(collectTrigger(collision));
 		if (collision.name.IndexOf("bonus_3x") > -1) 
 		{
 			if (GameManager.gameMode == "1to21") 
@@ -377,14 +365,14 @@ public class Car : MonoBehaviour {
 				//Hangtime...
 				if (count_1to41 == 13) 
 				{
-					if (flyTime >= 3f) 
+					if (hangtime >= 3f) 
 					{
 						//Set the Hangtime Audio...
 						yield return StartCoroutine(playHangtime(hangTime));
 					}
 					else
 						StartCoroutine(showCollectedError());
-					flyTime = 0f;
+					hangtime = 0f;
 				}
 				else
 				if (collision.name.IndexOf("full") > -1) 
@@ -563,5 +551,37 @@ public class Car : MonoBehaviour {
 			scriptWheelBL.driven = true;
 			scriptWheelBR.driven = true;
 		}
+	}
+	
+	public IEnumerator carControls () {
+		return new CompilerGenerated.CarSequence(this).GetEnumerator();
+	}
+	
+	internal bool eb () {
+		return offGround;
+	}
+	
+	internal float ec () {
+		return nextJump;
+	}
+	
+	internal float ec (float value) {
+		return nextJump = value;
+	}
+	
+	internal float ed () {
+		return nextReset;
+	}
+	
+	internal float ed (float value) {
+		return nextReset = value;
+	}
+	
+	internal float ee () {
+		return nextMirror;
+	}
+	
+	internal float ee (float value) {
+		return nextMirror = value;
 	}
 }

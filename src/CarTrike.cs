@@ -38,7 +38,7 @@ public partial class CarTrike : MonoBehaviour
    // press a single torque impulse, not a continuous push.
    if (fi())
    {
-    if (Input.GetKey("left ctrl") || Input.GetKey("left ctrl"))
+    if (Input.GetKey("left ctrl") || Input.GetKey("right ctrl"))
     {
      if (Input.GetKeyDown("up"))
      {
@@ -124,9 +124,7 @@ public partial class CarTrike : MonoBehaviour
      transform.root.position = new Vector3(37.47677f, 13.43068f, 11.34951f);
      float TeleportYaw1 = 261.0852f;
      Quaternion TeleportRotation1 = transform.root.rotation;
-     // Only the y component of the quaternion is written; x, z and w are left as they were. This
-     // is not a rotation to the listed angle in degrees.
-     TeleportRotation1.y = TeleportYaw1;
+     TeleportRotation1 = Quaternion.Euler(TeleportRotation1.eulerAngles.x, TeleportYaw1, TeleportRotation1.eulerAngles.z);
      transform.root.rotation = TeleportRotation1;
     }
     else
@@ -135,7 +133,7 @@ public partial class CarTrike : MonoBehaviour
      transform.root.position = new Vector3(0.9911242f * -1, 13.64527f, 28.97608f * -1);
      float TeleportYaw2 = 45.42066f;
      Quaternion TeleportRotation2 = transform.root.rotation;
-     TeleportRotation2.y = TeleportYaw2;
+     TeleportRotation2 = Quaternion.Euler(TeleportRotation2.eulerAngles.x, TeleportYaw2, TeleportRotation2.eulerAngles.z);
      transform.root.rotation = TeleportRotation2;
     }
     else
@@ -144,7 +142,7 @@ public partial class CarTrike : MonoBehaviour
      transform.root.position = new Vector3(7.778069f, 8.30661f, 32.73332f);
      float TeleportYaw3 = 185.6572f;
      Quaternion TeleportRotation3 = transform.root.rotation;
-     TeleportRotation3.y = TeleportYaw3;
+     TeleportRotation3 = Quaternion.Euler(TeleportRotation3.eulerAngles.x, TeleportYaw3, TeleportRotation3.eulerAngles.z);
      transform.root.rotation = TeleportRotation3;
     }
     else
@@ -153,7 +151,7 @@ public partial class CarTrike : MonoBehaviour
      transform.root.position = new Vector3(2.88f * -1, 61, 1.564f * -1);
      float TeleportYaw4 = 261.0852f;
      Quaternion TeleportRotation4 = transform.root.rotation;
-     TeleportRotation4.y = TeleportYaw4;
+     TeleportRotation4 = Quaternion.Euler(TeleportRotation4.eulerAngles.x, TeleportYaw4, TeleportRotation4.eulerAngles.z);
      transform.root.rotation = TeleportRotation4;
     }
     else
@@ -162,7 +160,7 @@ public partial class CarTrike : MonoBehaviour
      transform.root.position = new Vector3(53.171f * -1, 96.474f, 23.525f);
      float TeleportYaw5 = 45.42066f;
      Quaternion TeleportRotation5 = transform.root.rotation;
-     TeleportRotation5.y = TeleportYaw5;
+     TeleportRotation5 = Quaternion.Euler(TeleportRotation5.eulerAngles.x, TeleportYaw5, TeleportRotation5.eulerAngles.z);
      transform.root.rotation = TeleportRotation5;
     }
     else
@@ -171,7 +169,7 @@ public partial class CarTrike : MonoBehaviour
      transform.root.position = new Vector3(-51, 86.152f, 6.7f);
      float TeleportYaw6 = 106f;
      Quaternion TeleportRotation6 = transform.root.rotation;
-     TeleportRotation6.y = TeleportYaw6;
+     TeleportRotation6 = Quaternion.Euler(TeleportRotation6.eulerAngles.x, TeleportYaw6, TeleportRotation6.eulerAngles.z);
      transform.root.rotation = TeleportRotation6;
     }
     else
@@ -180,7 +178,7 @@ public partial class CarTrike : MonoBehaviour
      transform.root.position = new Vector3(218.228f * -1, 25.18f * -1, 165.91f * -1);
      int TeleportYaw7 = 0;
      Quaternion TeleportRotation7 = transform.root.rotation;
-     TeleportRotation7.y = TeleportYaw7;
+     TeleportRotation7 = Quaternion.Euler(TeleportRotation7.eulerAngles.x, TeleportYaw7, TeleportRotation7.eulerAngles.z);
      transform.root.rotation = TeleportRotation7;
     }
     else
@@ -189,7 +187,7 @@ public partial class CarTrike : MonoBehaviour
      transform.root.position = new Vector3(33.79f * -1, 12.48f, 100.9f);
      int TeleportYaw8 = 88;
      Quaternion TeleportRotation8 = transform.root.rotation;
-     TeleportRotation8.y = TeleportYaw8;
+     TeleportRotation8 = Quaternion.Euler(TeleportRotation8.eulerAngles.x, TeleportYaw8, TeleportRotation8.eulerAngles.z);
      transform.root.rotation = TeleportRotation8;
     }
     else
@@ -198,7 +196,7 @@ public partial class CarTrike : MonoBehaviour
      transform.root.position = new Vector3(6.14f * -1, 71.95f, 7.344f * -1);
      int TeleportYaw9 = 76;
      Quaternion TeleportRotation9 = transform.root.rotation;
-     TeleportRotation9.y = TeleportYaw9;
+     TeleportRotation9 = Quaternion.Euler(TeleportRotation9.eulerAngles.x, TeleportYaw9, TeleportRotation9.eulerAngles.z);
      transform.root.rotation = TeleportRotation9;
     }
     Instantiate(teleport_particle, transform.position, Quaternion.identity);

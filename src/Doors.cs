@@ -144,4 +144,14 @@ public class Doors : MonoBehaviour
     {
          
     }
+
+    internal bool hq(bool value)
+    {
+        return frontdoorclosed = value;
+    }
+
+    internal bool hr(bool value)
+    {
+        return backdoorclosed = value;
+    }
 }

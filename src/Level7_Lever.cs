@@ -52,7 +52,7 @@ public class Level7_Lever : MonoBehaviour
     }
 
     /// <summary>
-    /// Runs about 4 seconds: 1 s, then startRising, 1.5 s, then startClosing, 1.5 s, then re-arm.
+    /// Runs about 4 seconds: 1 s, then startRising, 1.5 s, then lever is set, 1.5 s, then re-arm.
     /// lever ends true.
     /// </summary>
     public System.Collections.IEnumerator openGate()
@@ -84,7 +84,6 @@ public class Level7_Lever : MonoBehaviour
             audio.loop  = true;
             audio.Play();
         }
-        gate.SendMessage("startClosing");
         yield return new WaitForSeconds(1.5f);
 
         lever               = true;
@@ -92,7 +91,7 @@ public class Level7_Lever : MonoBehaviour
     }
 
     /// <summary>
-    /// After 1 s it loops the gate sound and sends startRising. 1.5 s later lever reads false and
+    /// After 1 s it loops the gate sound and sends startClosing. 1.5 s later lever reads false and
     /// the trigger re-arms.
     /// </summary>
     public System.Collections.IEnumerator closeGate()
@@ -109,9 +108,9 @@ public class Level7_Lever : MonoBehaviour
             audio.Play();
         }
 
-        // We start rising (the gate itself will handle the clank noise for us)
+        // We start closing (the gate itself will handle the clank noise for us)
 
-        gate.SendMessage("startRising");
+        gate.SendMessage("startClosing");
 
         // As the gate stops this thread will pick up again
 
@@ -123,8 +122,36 @@ public class Level7_Lever : MonoBehaviour
     }
 
 
+    /// <summary>
+    /// The gate's own Level7_Lever, whose gate is itself, receives these two messages.
+    /// </summary>
+    public System.Collections.IEnumerator startRising()
+    {
+        return new CompilerGenerated.LeverObjectGenerator(this).GetEnumerator();
+    }
+
+    public System.Collections.IEnumerator startClosing()
+    {
+        return new CompilerGenerated.LeverResetGenerator(this).GetEnumerator();
+    }
+
     public void Main()
     {
          
+    }
+
+    internal bool hn()
+    {
+        return lever;
+    }
+
+    internal bool hn(bool value)
+    {
+        return lever = value;
+    }
+
+    internal bool ho(bool value)
+    {
+        return triggerOK = value;
     }
 }

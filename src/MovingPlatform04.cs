@@ -29,4 +29,14 @@ public class MovingPlatform04 : MonoBehaviour
         yield return new WaitForSeconds(2);
         yield return StartCoroutine(move_platform());
     }
+
+    internal float gt()
+    {
+        return smoothTime;
+    }
+
+    internal float gt(float value)
+    {
+        return smoothTime = value;
+    }
 }

@@ -26,4 +26,14 @@ public class PlatformTen : MonoBehaviour
         yield return new WaitForSeconds(2);
         yield return StartCoroutine(move_platform());
     }
+
+    internal float hj()
+    {
+        return smoothTime;
+    }
+
+    internal float hj(float value)
+    {
+        return smoothTime = value;
+    }
 }

@@ -29,4 +29,14 @@ public class Platform_05 : MonoBehaviour
         yield return new WaitForSeconds(2);
         yield return StartCoroutine(move_platform());
     }
+
+    internal float gv()
+    {
+        return smoothTime;
+    }
+
+    internal float gv(float value)
+    {
+        return smoothTime = value;
+    }
 }

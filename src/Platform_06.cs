@@ -29,4 +29,14 @@ public class Platform_06 : MonoBehaviour
         yield return new WaitForSeconds(18);
         yield return StartCoroutine(move_platform());
     }
+
+    internal float gx()
+    {
+        return smoothTime;
+    }
+
+    internal float gx(float value)
+    {
+        return smoothTime = value;
+    }
 }

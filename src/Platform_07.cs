@@ -28,4 +28,14 @@ public class Platform_07 : MonoBehaviour
         yield return new WaitForSeconds(18);
         yield return StartCoroutine(move_platform());
     }
+
+    internal float gz()
+    {
+        return smoothTime;
+    }
+
+    internal float gz(float value)
+    {
+        return smoothTime = value;
+    }
 }

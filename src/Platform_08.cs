@@ -28,4 +28,14 @@ public class Platform_08 : MonoBehaviour
         yield return new WaitForSeconds(2);
         yield return StartCoroutine(move_platform());
     }
+
+    internal float hb()
+    {
+        return smoothTime;
+    }
+
+    internal float hb(float value)
+    {
+        return smoothTime = value;
+    }
 }

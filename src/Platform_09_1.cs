@@ -28,4 +28,14 @@ public class Platform_09_1 : MonoBehaviour
         yield return new WaitForSeconds(2);
         yield return StartCoroutine(move_platform());
     }
+
+    internal float hd()
+    {
+        return smoothTime;
+    }
+
+    internal float hd(float value)
+    {
+        return smoothTime = value;
+    }
 }

@@ -33,4 +33,14 @@ public class Platform_09_2 : MonoBehaviour
         yield return new WaitForSeconds(2);
         yield return StartCoroutine(move_platform());
     }
+
+    internal float hf()
+    {
+        return smoothTime;
+    }
+
+    internal float hf(float value)
+    {
+        return smoothTime = value;
+    }
 }

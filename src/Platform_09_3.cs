@@ -27,4 +27,14 @@ public class Platform_09_3 : MonoBehaviour
         yield return new WaitForSeconds(2);
         yield return StartCoroutine(move_platform());
     }
+
+    internal float hh()
+    {
+        return smoothTime;
+    }
+
+    internal float hh(float value)
+    {
+        return smoothTime = value;
+    }
 }

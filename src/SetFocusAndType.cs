@@ -29,6 +29,32 @@ public class SetFocusAndType : MonoBehaviour
 		textbox_other.guiTexture.texture = text_box_off;
 	}
 
+	/// <summary>
+	/// While this field has the focus, the characters typed this frame go into its text and a
+	/// backspace takes the last one off.
+	/// </summary>
+	public void Update()
+	{
+		if (Typing.CanIType(who))
+		{
+			foreach (char c in Input.inputString)
+			{
+				if (c == '\b')
+				{
+					if (message.Length != 0)
+					{
+						message = message.Substring(0, message.Length - 1);
+					}
+				}
+				else
+				{
+					message += c;
+				}
+			}
+			guiText.text = message;
+		}
+	}
+
 	public void Main()
 	{
 	}

@@ -62,10 +62,10 @@ public class SmoothFollow : MonoBehaviour
     		rotationDamping = Mathf.Lerp(rotationDamping, Mathf.Abs(rigidbody.angularVelocity.magnitude), Time.deltaTime * 10);
 
     		if (distance != 3.5f)
-    			Mathf.Lerp(distance, 3.5f, Time.deltaTime * 3f);
+    			distance = Mathf.Lerp(distance, 3.5f, Time.deltaTime * 3f);
 
     		if (height != 1.4f)
-    			Mathf.Lerp(height, 1.4f, Time.deltaTime * 3f);
+    			height = Mathf.Lerp(height, 1.4f, Time.deltaTime * 3f);
 
     		// Compute rotation
 

@@ -153,7 +153,7 @@ namespace CompilerGenerated
                         Owner.transform.root.position = new Vector3(37.47677f, 13.43068f, 11.34951f);
                         TargetYawOne = 261.0852f;
                         RotationOne = Owner.transform.root.rotation;
-                        RotationOne.y = TargetYawOne;
+                        RotationOne = Quaternion.Euler(RotationOne.eulerAngles.x, TargetYawOne, RotationOne.eulerAngles.z);
                         Owner.transform.root.rotation = RotationOne;
                     }
                     else if (EnvChoice == 3)
@@ -161,7 +161,7 @@ namespace CompilerGenerated
                         Owner.transform.root.position = new Vector3(-0.9911242f, 13.64527f, -28.97608f);
                         TargetYawTwo = 45.42066f;
                         RotationTwo = Owner.transform.root.rotation;
-                        RotationTwo.y = TargetYawTwo;
+                        RotationTwo = Quaternion.Euler(RotationTwo.eulerAngles.x, TargetYawTwo, RotationTwo.eulerAngles.z);
                         Owner.transform.root.rotation = RotationTwo;
                     }
                     else if (EnvChoice == 4)
@@ -169,7 +169,7 @@ namespace CompilerGenerated
                         Owner.transform.root.position = new Vector3(7.778069f, 8.30661f, 32.73332f);
                         TargetYawThree = 185.6572f;
                         RotationThree = Owner.transform.root.rotation;
-                        RotationThree.y = TargetYawThree;
+                        RotationThree = Quaternion.Euler(RotationThree.eulerAngles.x, TargetYawThree, RotationThree.eulerAngles.z);
                         Owner.transform.root.rotation = RotationThree;
                     }
                     else if (EnvChoice == 5)
@@ -177,7 +177,7 @@ namespace CompilerGenerated
                         Owner.transform.root.position = new Vector3(-2.88f, 61f, -1.564f);
                         TargetYawFour = 261.0852f;
                         RotationFour = Owner.transform.root.rotation;
-                        RotationFour.y = TargetYawFour;
+                        RotationFour = Quaternion.Euler(RotationFour.eulerAngles.x, TargetYawFour, RotationFour.eulerAngles.z);
                         Owner.transform.root.rotation = RotationFour;
                     }
                     else if (EnvChoice == 6)
@@ -185,7 +185,7 @@ namespace CompilerGenerated
                         Owner.transform.root.position = new Vector3(-53.171f, 96.474f, 23.525f);
                         TargetYawFive = 45.42066f;
                         RotationFive = Owner.transform.root.rotation;
-                        RotationFive.y = TargetYawFive;
+                        RotationFive = Quaternion.Euler(RotationFive.eulerAngles.x, TargetYawFive, RotationFive.eulerAngles.z);
                         Owner.transform.root.rotation = RotationFive;
                     }
                     else if (EnvChoice == 7)
@@ -193,7 +193,7 @@ namespace CompilerGenerated
                         Owner.transform.root.position = new Vector3(-51f, 86.152f, 6.7f);
                         TargetYawSix = 106f;
                         RotationSix = Owner.transform.root.rotation;
-                        RotationSix.y = TargetYawSix;
+                        RotationSix = Quaternion.Euler(RotationSix.eulerAngles.x, TargetYawSix, RotationSix.eulerAngles.z);
                         Owner.transform.root.rotation = RotationSix;
                     }
                     else if (EnvChoice == 8)
@@ -201,7 +201,7 @@ namespace CompilerGenerated
                         Owner.transform.root.position = new Vector3(-218.228f, -25.18f, -165.91f);
                         TargetYawSeven = 0;
                         RotationSeven = Owner.transform.root.rotation;
-                        RotationSeven.y = TargetYawSeven;
+                        RotationSeven = Quaternion.Euler(RotationSeven.eulerAngles.x, TargetYawSeven, RotationSeven.eulerAngles.z);
                         Owner.transform.root.rotation = RotationSeven;
                     }
                     else if (EnvChoice == 9)
@@ -209,7 +209,7 @@ namespace CompilerGenerated
                         Owner.transform.root.position = new Vector3(-33.79f, 12.48f, 100.9f);
                         TargetYawEight = 88;
                         RotationEight = Owner.transform.root.rotation;
-                        RotationEight.y = TargetYawEight;
+                        RotationEight = Quaternion.Euler(RotationEight.eulerAngles.x, TargetYawEight, RotationEight.eulerAngles.z);
                         Owner.transform.root.rotation = RotationEight;
                     }
                     else if (EnvChoice == 10)
@@ -217,7 +217,7 @@ namespace CompilerGenerated
                         Owner.transform.root.position = new Vector3(-6.14f, 71.95f, -7.344f);
                         TargetYawNine = 76;
                         RotationNine = Owner.transform.root.rotation;
-                        RotationNine.y = TargetYawNine;
+                        RotationNine = Quaternion.Euler(RotationNine.eulerAngles.x, TargetYawNine, RotationNine.eulerAngles.z);
                         Owner.transform.root.rotation = RotationNine;
                     }
 

@@ -1,0 +1,1 @@
+New tracks are on the way. Hold the brake button to stop on the ground, and hold shift in the air to spin.
