@@ -163,7 +163,8 @@ static class Program
 	static object Start(string[] path, out Type type, out int next)
 	{
 		Type named = TypeNamed(path[0]);
-		if (named != null && path.Length > 1 && named.GetMember(path[1], Members).Length > 0 && Engine.objects.All(go => go.name != path[0] || go.GetComponent(named) == null))
+		bool objectPath = path.Length > 1 && TypeNamed(path[1]) != null && Engine.objects.Any(go => go.name == path[0]);
+		if (named != null && path.Length > 1 && named.GetMember(path[1], Members).Length > 0 && !objectPath)
 		{
 			type = named;
 			next = 1;
