@@ -342,7 +342,7 @@ namespace UnityEngine
 			float value;
 			return axes.TryGetValue(name, out value) ? value : 0f;
 		}
-		public static bool anyKey { get { return held.Count > 0; } }
+		public static bool anyKey { get { return held.Count > 0 || typed.Length > 0; } }
 		public static string inputString { get { return typed; } }
 	}
 

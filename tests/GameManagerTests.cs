@@ -1,0 +1,224 @@
+using System.Linq;
+using Xunit;
+
+// GameManager's jobs as the level scripts use it: the music under gameTimer's countdown, the
+// score a pickup adds, the saved options, and the repeat flags it clears.
+public class GameManagerTests
+{
+	const string Music = "obj GM\nadd GM AudioSource\nadd GM GameManager\n";
+
+	// A round: gameTimer spawns the car prefab at the one spawn point and counts down.
+	const string Round = Music + @"
+obj Timer
+add Timer AudioSource
+set Timer.AudioSource.clip new AudioClip
+add Timer GUIText
+obj Countdown
+add Countdown GUIText
+obj Speedo
+obj Pause
+add Pause GUITexture
+obj CamMain
+obj CamTop
+obj CarPrefab
+add CarPrefab Rigidbody
+obj Graphics CarPrefab
+obj camera_POV CarPrefab/Graphics
+obj camera_LOCK CarPrefab/Graphics
+obj Mirror CarPrefab
+add CamMain Camera
+add CamMain MotionBlur
+add CamMain GlowEffect
+add CamTop Camera
+add CamTop MotionBlur
+add CamTop GlowEffect
+add CarPrefab/Graphics/camera_POV Camera
+add CarPrefab/Graphics/camera_POV MotionBlur
+add CarPrefab/Graphics/camera_POV GlowEffect
+add CarPrefab/Graphics/camera_LOCK Camera
+add CarPrefab/Graphics/camera_LOCK MotionBlur
+add CarPrefab/Graphics/camera_LOCK GlowEffect
+prefab CarPrefab
+obj Spawn
+tag Spawn spawn
+add Timer gameTimer
+set Timer.gameTimer.timer Timer
+set Timer.gameTimer.countdown Countdown
+set Timer.gameTimer.speedo Speedo
+set Timer.gameTimer.pause_gui Pause
+set Timer.gameTimer.camMain CamMain
+set Timer.gameTimer.camTop CamTop
+set Timer.gameTimer.car1 CarPrefab
+";
+
+	// The smallest trike whose Update and FixedUpdate run once the round has started.
+	const string Trike = Music + @"
+obj Trike
+add Trike Rigidbody
+add Trike CarTrike
+obj Parts Trike
+add Trike/Parts ParticleEmitter
+add Trike/Parts AudioSource
+set Trike.CarTrike.exhaust_l Trike/Parts
+set Trike.CarTrike.exhaust_r Trike/Parts
+set Trike.CarTrike.audio_brakes Trike/Parts
+set GameManager.can_start true
+run 1
+";
+
+	static string[] Lines(string output) { return output.Split('\n').Select(l => l.TrimEnd('\r')).ToArray(); }
+
+	[Fact]
+	public void CountdownDucksTheMusicAndRestoresItAfterGo()
+	{
+		string[] lines = Lines(PlayerConsole.Run(Round + @"
+run 1
+show GM.AudioSource.volume
+run 270
+show Countdown.GUIText.text
+show GM.AudioSource.volume
+run 60
+show Countdown.GUIText.text
+show GM.AudioSource.volume
+"));
+		Assert.Equal(new[] {
+			"GM.AudioSource.volume = 0.22",
+			"audio: Timer plays clip",
+			"Countdown.GUIText.text = GO!",
+			"GM.AudioSource.volume = 0.22",
+			"Countdown.GUIText.text = ",
+			"GM.AudioSource.volume = 0.65",
+		}, lines.Where(l => l.Length > 0));
+	}
+
+	[Fact]
+	public void EscapeRestoresTheChosenMusicLevelAndPausingSilencesTheCountdown()
+	{
+		string output = PlayerConsole.Run(Round + @"
+set GameManager.opt_volume 0.4
+set GameManager.pausing true
+run 150
+key escape down
+run 1
+show GM.AudioSource.volume
+");
+		Assert.Contains("GM.AudioSource.volume = 0.4", Lines(output));
+		Assert.Contains("load: _Title", Lines(output));
+		Assert.DoesNotContain("audio: Timer plays clip", Lines(output));
+	}
+
+	[Fact]
+	public void TrickPickupAddsThreeToBubbleScore()
+	{
+		string output = PlayerConsole.Run(Music + @"
+set GameManager.gameMode Trick
+set GameManager.bubbleScore 10
+obj superspinout
+obj trick_superspin
+obj trick_hangtime
+obj trick_hangtimeA
+obj trick_hangtimeI
+obj flash_superspin
+obj flash_hangtime
+obj flash_hangtimeA
+obj flash_hangtimeI
+add superspinout GUITexture
+add trick_superspin GUIText
+add trick_hangtime GUIText
+add trick_hangtimeA GUIText
+add trick_hangtimeI GUIText
+add flash_superspin GUITexture
+add flash_hangtime GUITexture
+add flash_hangtimeA GUITexture
+add flash_hangtimeI GUITexture
+obj Car
+add Car Rigidbody
+obj Mirror Car
+obj Voice Car
+add Car/Voice AudioSource
+obj Parts Car
+add Car/Parts Camera
+add Car/Parts AudioSource
+add Car/Parts ParticleEmitter
+add Car/Parts Wheel
+add Car Car
+set Car.Car.camPOV Car/Parts
+set Car.Car.wheelFL Car/Parts
+set Car.Car.wheelFR Car/Parts
+set Car.Car.wheelBL Car/Parts
+set Car.Car.wheelBR Car/Parts
+set Car.Car.exhaust_l Car/Parts
+set Car.Car.exhaust_r Car/Parts
+set Car.Car.audioBonus Car/Parts
+obj bonus_3x
+add bonus_3x Collider
+run 1
+send Car OnTriggerEnter bonus_3x
+run 1
+show GameManager.bubbleScore
+");
+		Assert.DoesNotContain(Lines(output), l => l.StartsWith("error:"));
+		Assert.Contains("audio: Car/Voice plays audio/collect", Lines(output));
+		Assert.Contains("GameManager.bubbleScore = 13", Lines(output));
+	}
+
+	[Fact]
+	public void SavedSpeedoAndMirrorComeBackInANewRun()
+	{
+		string dir = PlayerConsole.NewDirectory();
+		string first = PlayerConsole.Run(Round + @"
+run 1
+show Speedo.GameObject.active
+run 320
+key Speedo down
+key rearViewmirror down
+run 1
+", dir);
+		string second = PlayerConsole.Run(Round + @"
+run 1
+show Speedo.GameObject.active
+show GameManager.opt_mirror
+", dir);
+		Assert.Contains("Speedo.GameObject.active = false", Lines(first));
+		Assert.Contains("Speedo.GameObject.active = true", Lines(second));
+		Assert.Contains("GameManager.opt_mirror = true", Lines(second));
+	}
+
+	[Fact]
+	public void SecondJumpWorksOnlyAfterTheJumpButtonWasLetGo()
+	{
+		string[] lines = Lines(PlayerConsole.Run(Trike + @"
+key jump down
+run 60
+show Trike.Rigidbody.velocity
+key jump up
+run 1
+key jump down
+run 1
+show Trike.Rigidbody.velocity
+"));
+		Assert.Contains("Trike.Rigidbody.velocity = (0, 60, 0)", lines);
+		Assert.Contains("Trike.Rigidbody.velocity = (0, 120, 0)", lines);
+	}
+
+	[Fact]
+	public void ResetAndMirrorWorkAgainAfterTheirButtonsWereLetGo()
+	{
+		string[] lines = Lines(PlayerConsole.Run(Trike + @"
+set GameManager.mirrorEnabled true
+key reset down
+key mirror down
+run 1
+show Trike
+key reset up
+key mirror up
+run 60
+key reset down
+key mirror down
+run 1
+show Trike
+"));
+		Assert.Contains("Trike position (0, 0.65, 0.5) rotation (0, 180, 0) active true", lines);
+		Assert.Contains("Trike position (0, 1.3, 1) rotation (0, 0, 0) active true", lines);
+	}
+}
