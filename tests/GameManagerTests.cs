@@ -2,7 +2,8 @@ using System.Linq;
 using Xunit;
 
 // GameManager's jobs as the level scripts use it: the music under gameTimer's countdown, the
-// score a pickup adds, the saved options, and the repeat flags it clears.
+// score a pickup adds and the saved options; the repeat flags it clears are tested with the car
+// and the trike's controls.
 public class GameManagerTests
 {
 	const string Music = "obj GM\nadd GM AudioSource\nadd GM GameManager\n";
@@ -49,21 +50,6 @@ set Timer.gameTimer.pause_gui Pause
 set Timer.gameTimer.camMain CamMain
 set Timer.gameTimer.camTop CamTop
 set Timer.gameTimer.car1 CarPrefab
-";
-
-	// The smallest trike whose Update and FixedUpdate run once the round has started.
-	const string Trike = Music + @"
-obj Trike
-add Trike Rigidbody
-add Trike CarTrike
-obj Parts Trike
-add Trike/Parts ParticleEmitter
-add Trike/Parts AudioSource
-set Trike.CarTrike.exhaust_l Trike/Parts
-set Trike.CarTrike.exhaust_r Trike/Parts
-set Trike.CarTrike.audio_brakes Trike/Parts
-set GameManager.can_start true
-run 1
 ";
 
 	static string[] Lines(string output) { return output.Split('\n').Select(l => l.TrimEnd('\r')).ToArray(); }
@@ -182,43 +168,5 @@ show GameManager.opt_mirror
 		Assert.Contains("Speedo.GameObject.active = false", Lines(first));
 		Assert.Contains("Speedo.GameObject.active = true", Lines(second));
 		Assert.Contains("GameManager.opt_mirror = true", Lines(second));
-	}
-
-	[Fact]
-	public void SecondJumpWorksOnlyAfterTheJumpButtonWasLetGo()
-	{
-		string[] lines = Lines(PlayerConsole.Run(Trike + @"
-key jump down
-run 60
-show Trike.Rigidbody.velocity
-key jump up
-run 1
-key jump down
-run 1
-show Trike.Rigidbody.velocity
-"));
-		Assert.Contains("Trike.Rigidbody.velocity = (0, 60, 0)", lines);
-		Assert.Contains("Trike.Rigidbody.velocity = (0, 120, 0)", lines);
-	}
-
-	[Fact]
-	public void ResetAndMirrorWorkAgainAfterTheirButtonsWereLetGo()
-	{
-		string[] lines = Lines(PlayerConsole.Run(Trike + @"
-set GameManager.mirrorEnabled true
-key reset down
-key mirror down
-run 1
-show Trike
-key reset up
-key mirror up
-run 60
-key reset down
-key mirror down
-run 1
-show Trike
-"));
-		Assert.Contains("Trike position (0, 0.65, 0.5) rotation (0, 180, 0) active true", lines);
-		Assert.Contains("Trike position (0, 1.3, 1) rotation (0, 0, 0) active true", lines);
 	}
 }

@@ -95,7 +95,7 @@ static class Program
 				if (words.Length > 3)
 				{
 					GameObject other = words[2].StartsWith("OnTrigger") || words[2].StartsWith("OnCollision") ? Find(words[3], null) : null;
-					arg = other == null ? Value(typeof(object), words[3], null, null)
+					arg = other == null ? Value(typeof(object), string.Join(" ", words, 3, words.Length - 3), null, null)
 						: words[2].StartsWith("OnTrigger") ? (object)other.collider : new Collision(other.collider);
 				}
 				if (words[2].StartsWith("OnTrigger") || words[2].StartsWith("OnCollision"))
@@ -234,7 +234,7 @@ static class Program
 		if (text.StartsWith("new "))
 		{
 			Object asset = (Object)Activator.CreateInstance(TypeNamed(text.Substring(4)));
-			asset.name = field;
+			asset.name = field ?? text.Substring(4);
 			return asset;
 		}
 		if (type == typeof(object))
