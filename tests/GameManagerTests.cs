@@ -1,9 +1,9 @@
 using System.Linq;
 using Xunit;
 
-// GameManager's jobs as the level scripts use it: the music under gameTimer's countdown, the
-// score a pickup adds and the saved options; the repeat flags it clears are tested with the car
-// and the trike's controls.
+// GameManager's jobs as the level scripts use it: the music level restored, sound effects held
+// while paused, and the score a pickup adds. The countdown's ducking and the saved options are
+// tested with the round (RoundTests), the repeat flags with the car's and the trike's controls.
 public class GameManagerTests
 {
 	const string Music = "obj GM\nadd GM AudioSource\nadd GM GameManager\n";
@@ -53,29 +53,6 @@ set Timer.gameTimer.car1 CarPrefab
 ";
 
 	static string[] Lines(string output) { return output.Split('\n').Select(l => l.TrimEnd('\r')).ToArray(); }
-
-	[Fact]
-	public void CountdownDucksTheMusicAndRestoresItAfterGo()
-	{
-		string[] lines = Lines(PlayerConsole.Run(Round + @"
-run 1
-show GM.AudioSource.volume
-run 270
-show Countdown.GUIText.text
-show GM.AudioSource.volume
-run 60
-show Countdown.GUIText.text
-show GM.AudioSource.volume
-"));
-		Assert.Equal(new[] {
-			"GM.AudioSource.volume = 0.22",
-			"audio: Timer plays clip",
-			"Countdown.GUIText.text = GO!",
-			"GM.AudioSource.volume = 0.22",
-			"Countdown.GUIText.text = ",
-			"GM.AudioSource.volume = 0.65",
-		}, lines.Where(l => l.Length > 0));
-	}
 
 	[Fact]
 	public void EscapeRestoresTheChosenMusicLevelAndPausingSilencesTheCountdown()
@@ -146,27 +123,5 @@ show GameManager.bubbleScore
 		Assert.DoesNotContain(Lines(output), l => l.StartsWith("error:"));
 		Assert.Contains("audio: Car/Voice plays audio/collect", Lines(output));
 		Assert.Contains("GameManager.bubbleScore = 13", Lines(output));
-	}
-
-	[Fact]
-	public void SavedSpeedoAndMirrorComeBackInANewRun()
-	{
-		string dir = PlayerConsole.NewDirectory();
-		string first = PlayerConsole.Run(Round + @"
-run 1
-show Speedo.GameObject.active
-run 320
-key Speedo down
-key rearViewmirror down
-run 1
-", dir);
-		string second = PlayerConsole.Run(Round + @"
-run 1
-show Speedo.GameObject.active
-show GameManager.opt_mirror
-", dir);
-		Assert.Contains("Speedo.GameObject.active = false", Lines(first));
-		Assert.Contains("Speedo.GameObject.active = true", Lines(second));
-		Assert.Contains("GameManager.opt_mirror = true", Lines(second));
 	}
 }

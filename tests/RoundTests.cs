@@ -183,14 +183,6 @@ show Car
 	}
 
 	[Fact]
-	public void EscapeRestoresTheMusicAndLoadsTheTitle()
-	{
-		string[] output = Run("run 130\nkey escape down\nrun 1\nshow GM.AudioSource.volume\n");
-		Assert.Contains("load: _Title", output);
-		Assert.Contains("GM.AudioSource.volume = 0.65", output);
-	}
-
-	[Fact]
 	public void SpeedoAndMirrorKeysToggleAfterGoAndAreSaved()
 	{
 		string directory = PlayerConsole.NewDirectory();
