@@ -29,10 +29,9 @@ namespace UnityEngine
 		public override int GetHashCode() { return base.GetHashCode(); }
 		public override string ToString() { return name; }
 
-		public static Object Instantiate(Object original) { return Engine.Clone(original, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			Object copy = Engine.Clone(original, null);
+			Object copy = Engine.Clone(original);
 			Transform t = copy is GameObject ? ((GameObject)copy).transform : ((Component)copy).transform;
 			t.position = position;
 			t.rotation = rotation;
@@ -66,7 +65,6 @@ namespace UnityEngine
 			Engine.objects.Add(this);
 			AddComponent(typeof(Transform));
 		}
-		public GameObject() : this("New Game Object") { }
 
 		public GameObject gameObject { get { return this; } }
 		public Transform transform { get { return (Transform)components[0]; } }
@@ -158,7 +156,6 @@ namespace UnityEngine
 		public GameObject gameObject { get { return owner; } internal set { owner = value; } }
 		public Transform transform { get { return owner.transform; } }
 		public override string name { get { return owner.name; } set { owner.name = value; } }
-		public string tag { get { return owner.tag; } set { owner.tag = value; } }
 		public Rigidbody rigidbody { get { return owner.rigidbody; } }
 		public AudioSource audio { get { return owner.audio; } }
 		public Collider collider { get { return owner.collider; } }

@@ -251,7 +251,7 @@ namespace UnityEngine
 
 		// Copies an object with its children and components; references inside the copy that
 		// pointed at the original's parts point at the copy's own.
-		internal static Object Clone(Object original, Transform parent)
+		internal static Object Clone(Object original)
 		{
 			GameObject source = original is Component ? ((Component)original).gameObject : (GameObject)original;
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>();
@@ -265,8 +265,7 @@ namespace UnityEngine
 							if (!ReferenceEquals(value, null) && map.ContainsKey(value))
 								f.SetValue(part, map[value]);
 						}
-			if (source.name == copy.name)
-				copy.name = source.name + "(Clone)";
+			copy.name = source.name + "(Clone)";
 			return map[original];
 		}
 
