@@ -259,6 +259,13 @@ show GM.AudioSource.volume
 		Assert.Equal(new[] { "GM.AudioSource.volume = 0.22", "GM.AudioSource.volume = 0.65" }, output.Where(l => l.StartsWith("GM.")));
 	}
 
+	[Fact]
+	public void WaitingLoadsTheLevelAfterItsSeconds()
+	{
+		string[] output = Run("run 1\nsend Timer Waiting 2 _Scores\nrun 99\nshow Time.time\nrun 3\n");
+		Assert.Equal(new[] { "Time.time = 2", "load: _Scores" }, output.Where(l => l.StartsWith("Time.time") || l.StartsWith("load:")));
+	}
+
 	static readonly string Hud = "obj HUD\nadd HUD Scoring\n" + string.Concat(
 		"rotScore bonScore bon100 bon500 bon5000 bubbleScore ht ht_A ht_I sspin tports_left".Split(' ')
 			.Select(f => "obj " + f + "\nadd " + f + " GUIText\nset HUD.Scoring." + f + " " + f + "\n"))

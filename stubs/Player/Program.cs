@@ -91,6 +91,8 @@ static class Program
 				Find(words[1], null).Deliver("OnMouseExit", null);
 				break;
 			case "send":
+				if (Several(Find(words[1], null), words))
+					break;
 				object arg = null;
 				if (words.Length > 3)
 				{
@@ -109,6 +111,22 @@ static class Program
 			default:
 				throw new Exception("unknown command " + words[0]);
 		}
+	}
+
+	// A method of several parameters, such as gameTimer.Waiting(t, level), takes one value a word;
+	// SendMessage can pass only one.
+	static bool Several(GameObject go, string[] words)
+	{
+		foreach (Component c in go.components.ToArray())
+			foreach (MethodInfo m in c.GetType().GetMethods(Members))
+				if (m.Name == words[2] && words.Length > 4 && m.GetParameters().Length == words.Length - 3)
+				{
+					object result = m.Invoke(c, words.Skip(3).Select(w => Value(typeof(object), w, null, null)).ToArray());
+					if (result is System.Collections.IEnumerator)
+						Engine.StartCoroutine((MonoBehaviour)c, (System.Collections.IEnumerator)result);
+					return true;
+				}
+		return false;
 	}
 
 	// By path from a root ("Car/Mirror"), else by name: first in the hierarchy of the object being
