@@ -45,7 +45,7 @@ public partial class Car : MonoBehaviour {
 						// the threshold resets spinningTime to zero.
 						if (this.spinningTime > 0.6f && this.showSpin == true)
 						{
-							this.StartCoroutine(this.showSuperSpin());
+							this.StartCoroutine(this.showTrickmaster());
 						}
 					}
 					else
@@ -139,17 +139,17 @@ public partial class Car : MonoBehaviour {
 					}
 					if (this.old_hangtime < GameManager.hangTime)
 					{
-						this.StartCoroutine(this.showTrickmaster());
+						this.StartCoroutine(this.showJump());
 						this.StartCoroutine(this.flashTrickmaster(2));
 					}
 					if (this.old_hangtimeA < GameManager.hangTimeA)
 					{
-						this.StartCoroutine(this.showTrickmaster());
+						this.StartCoroutine(this.showJump());
 						this.StartCoroutine(this.flashTrickmaster(3));
 					}
 					if (this.old_hangtimeI < GameManager.hangTimeI)
 					{
-						this.StartCoroutine(this.showTrickmaster());
+						this.StartCoroutine(this.showJump());
 						this.StartCoroutine(this.flashTrickmaster(4));
 					}
 					// Targets are 20 spins, 30/10/5 hang times. Values at or above a target show
@@ -403,7 +403,7 @@ public partial class Car : MonoBehaviour {
 				this.trickmaster.guiTexture.enabled = true;
 			}
 			this.showSpin = false;
-			// Each call counts as a super spin, including calls made for hang-time awards.
+			// Each call counts as a super spin.
 			GameManager.superSpin ++;
 			if (!this.audio_spinout.audio.isPlaying)
 			{

@@ -424,7 +424,6 @@ public partial class Car : MonoBehaviour {
 			// The match is case-sensitive, so "Speed_Strip" does not contain "speed".
 			if (collision.name.IndexOf("speed") > -1) 
 			{
-				Destroy(bump.gameObject);
 				//Set the Speed Audio...
 				((AudioSource)transform.FindChild("Audio_Engine").GetComponent<AudioSource>()).Stop();
 				((AudioSource)transform.FindChild("Audio_Superspin").GetComponent<AudioSource>()).Play();

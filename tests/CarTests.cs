@@ -244,12 +244,31 @@ show Car
 		Assert.Contains("GameManager.rotScore = " + score, output);
 	}
 
+	// The award turns spin scoring off for two seconds, so a held spin counts once.
 	[Fact]
-	public void SpinningOverSixTenthsOfASecondShowsSuperSpin()
+	public void SpinningOverSixTenthsOfASecondCreditsOneSuperSpin()
 	{
-		string[] output = Run(Air + "run 1\nshow superspinout.GUITexture.enabled\nset Car.Rigidbody.angularVelocity 5,0,0\nrun 32\nshow superspinout.GUITexture.enabled\n");
-		Assert.Equal(new[] { "superspinout.GUITexture.enabled = false", "superspinout.GUITexture.enabled = true" },
-			output.Where(l => l.StartsWith("superspinout")));
+		string[] output = Run(Air + "run 1\nset Car.Rigidbody.angularVelocity 5,0,0\nrun 40\nshow GameManager.superSpin\nrun 100\nshow GameManager.superSpin\n");
+		Assert.Equal(new[] { "GameManager.superSpin = 1", "GameManager.superSpin = 1" }, output.Where(l => l.StartsWith("GameManager")));
+	}
+
+	// The speed pickup keeps the landing sound, so the air loop goes on after the next landing.
+	[Fact]
+	public void ALandingAfterASpeedPickupKeepsTheSpinScoring()
+	{
+		string[] output = Run(@"obj speed_up
+add speed_up Collider
+run 1
+send Car OnTriggerEnter speed_up
+" + Air + @"run 5
+send FL OnCollisionStay Ground
+run 5
+" + Air + @"set Car.Rigidbody.angularVelocity 5,0,0
+run 5
+show GameManager.rotScore
+");
+		Assert.DoesNotContain(output, l => l.StartsWith("error:"));
+		Assert.Contains("GameManager.rotScore = 10", output);
 	}
 
 	// Each tier counts once a jump (1.8 s, 3 s, 4 s) and landing re-arms them.
