@@ -405,7 +405,7 @@ public partial class Car : MonoBehaviour {
 			this.showSpin = false;
 			// Each call counts as a super spin.
 			GameManager.superSpin ++;
-			if (!this.audio_spinout.audio.isPlaying)
+			if (!this.audio_spinout.audio.isPlaying && GameManager.instance.can_sfx())
 			{
 				this.audio_spinout.audio.Play();
 			}
@@ -488,11 +488,9 @@ public partial class Car : MonoBehaviour {
                 if (GameManager.instance.can_sfx()) {
                     this.audioBonus.audio.Play();
                 }
+                Destroy(collision.collider.gameObject as Object);
             }
         }
-        // This runs for every trigger entered, including repeats filtered out above and bubbles
-        // taken out of order.
-        Destroy(collision.collider.gameObject as Object);
         yield return new WaitForSeconds(0.5f);
         GameManager.last_trig = string.Empty;
     }

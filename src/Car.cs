@@ -246,13 +246,13 @@ public partial class Car : MonoBehaviour {
 				// Each counter wraps to 0 at its goal before the text is built, so the HUD never
 				// shows the goal itself, for example "20/20".
 				if (GameManager.superSpin == 20)
-					GameManager.superSpin = 0;
+					GameManager.superSpin = old_superspin = 0;
 				if (GameManager.hangTime == 30)
-					GameManager.hangTime = 0;
+					GameManager.hangTime = old_hangtime = 0;
 				if (GameManager.hangTimeA == 10)
-					GameManager.hangTimeA = 0;
+					GameManager.hangTimeA = old_hangtimeA = 0;
 				if (GameManager.hangTimeI == 5)
-					GameManager.hangTimeI = 0;
+					GameManager.hangTimeI = old_hangtimeI = 0;
 				trick_superspin.text = RuntimeServices.op_Addition(GameManager.superSpin.ToString().PadLeft(2, "0"[0]), "/20");
 				trick_hangtime.text = RuntimeServices.op_Addition(GameManager.hangTime.ToString().PadLeft(2, "0"[0]), "/30");
 				trick_hangtimeA.text = RuntimeServices.op_Addition(GameManager.hangTimeA.ToString().PadLeft(2, "0"[0]), "/10");
@@ -260,22 +260,22 @@ public partial class Car : MonoBehaviour {
 				// A flash starts only when a counter rises above the last value seen here.
 				if (GameManager.superSpin > old_superspin)
 				{
-					StartCoroutine("showTrickmaster", new GameObject[] {spinHelped.gameObject});
+					StartCoroutine("flashTrickmaster", 1);
 					old_superspin = GameManager.superSpin;
 				}
 				if (GameManager.hangTime > old_hangtime)
 				{
-					StartCoroutine("showTrickmaster", new GameObject[] {hangTimeHelped.gameObject});
+					StartCoroutine("flashTrickmaster", 2);
 					old_hangtime = GameManager.hangTime;
 				}
 				if (GameManager.hangTimeA > old_hangtimeA)
 				{
-					StartCoroutine("showTrickmaster", new GameObject[] {hangTimeAHelped.gameObject});
+					StartCoroutine("flashTrickmaster", 3);
 					old_hangtimeA = GameManager.hangTimeA;
 				}
 				if (GameManager.hangTimeI > old_hangtimeI)
 				{
-					StartCoroutine("showTrickmaster", new GameObject[] {hangTimeIHelped.gameObject});
+					StartCoroutine("flashTrickmaster", 4);
 					old_hangtimeI = GameManager.hangTimeI;
 				}
 			}
@@ -369,6 +369,8 @@ public partial class Car : MonoBehaviour {
 					{
 						//Set the Hangtime Audio...
 						yield return StartCoroutine(playHangtime(hangTime));
+						count_1to41++;
+						nextBubble.text = count_1to41.ToString().PadLeft(2, "0"[0]);
 					}
 					else
 						StartCoroutine(showCollectedError());
@@ -408,10 +410,10 @@ public partial class Car : MonoBehaviour {
 			}
 		};
 		//
-		if (GameManager.gameMode == "1to21") 
+		if (GameManager.gameMode == "1to21" && collision.name.IndexOf("bonus_3x") > -1) 
 		{
-        	// In "1to21" mode, every trigger's root object is destroyed after the bonus handling
-        	// above, whatever its name.
+        	// In "1to21" mode, a bonus_3x trigger's root object is destroyed after the bonus
+        	// handling above.
         	Component.Destroy(((Component)collision).transform.root.gameObject);
 		}
 		if ((collision.name.IndexOf("Bump") > -1) || (collision.name.IndexOf("Speed_Strip") > -1)) 
@@ -429,14 +431,16 @@ public partial class Car : MonoBehaviour {
 				((AudioSource)transform.FindChild("Audio_Superspin").GetComponent<AudioSource>()).Play();
 				 // The boost applies only below highSpeed: velocity times 5 and motor +10, then
 				 // -10 after 3 seconds.
-				 if (rigidbody.velocity.magnitude < highSpeed) 
+				 bool boosted = rigidbody.velocity.magnitude < highSpeed;
+				 if (boosted) 
 				 {
 					AddForceOnMotor(10f);
 					//AddForce
 					rigidbody.velocity = (rigidbody.velocity.normalized * (rigidbody.velocity.magnitude * 1)) * 5;
 				 }
 				 yield return new WaitForSeconds(3);
-				 AddForceOnMotor(-10f);
+				 if (boosted)
+					AddForceOnMotor(-10f);
 				//Back to normal
 				
 

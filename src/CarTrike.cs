@@ -27,10 +27,9 @@ public partial class CarTrike : MonoBehaviour
  }
  
  /// <summary>
- /// Runs as a coroutine but does all its work before the first yield, so each frame's input is
- /// handled in that same frame.
+ /// Each frame's input is handled in that same frame.
  /// </summary>
- public virtual IEnumerator Update()
+ public virtual void Update()
  {
   if (!GameManager.pausing && GameManager.can_start)
   {
@@ -203,14 +202,12 @@ public partial class CarTrike : MonoBehaviour
     GameManager.teleportingCam = true;
    }
   }
-  yield return null;
  }
  
  /// <summary>
- /// Also a single-pass coroutine. Air state, scoring and trick counters are all advanced per
- /// physics step.
+ /// Air state, scoring and trick counters are all advanced per physics step.
  /// </summary>
- public virtual IEnumerator FixedUpdate()
+ public virtual void FixedUpdate()
  {
   if (!GameManager.pausing)
   {
@@ -409,7 +406,6 @@ public partial class CarTrike : MonoBehaviour
     exhaust_l.minSize = exhaust_r.minSize = exhaust_l.maxSize = exhaust_r.maxSize = 0.001f;
    }
   }
-  yield return null;
  }
  
  public virtual IEnumerator showHangtimeF()
@@ -443,7 +439,7 @@ public partial class CarTrike : MonoBehaviour
    }
    fq(false);
    GameManager.superSpin = checked(GameManager.superSpin + 1);
-   if (!audio_spinout.audio.isPlaying)
+   if (!audio_spinout.audio.isPlaying && GameManager.instance.can_sfx())
    {
     audio_spinout.audio.Play();
    }

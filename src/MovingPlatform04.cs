@@ -13,7 +13,7 @@ public class MovingPlatform04 : MonoBehaviour
         Vector3 currPos;
 
 
-        while (transform.localPosition != dir)
+        while (transform.position != dir)
         {
             currPos = transform.position;
             // Eases from 0.01 toward 2 by 5% a frame: 0.1095, then 0.204. It passes 1 in about 14

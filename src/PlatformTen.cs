@@ -10,7 +10,7 @@ public class PlatformTen : MonoBehaviour
     {
         Vector3 dir = new Vector3(46.80731f, 458.7968f, 113.714f);
         Vector3 currPos;
-        while (transform.localPosition != dir)
+        while (transform.position != dir)
         {
             currPos = transform.position;
             // Eases from 0.01 toward 2 by 5% a frame: 0.1095, then 0.204. It passes 1 in about 14

@@ -17,7 +17,7 @@ public class Platform_09_2 : MonoBehaviour
         Vector3 dir = new Vector3(-4.47237f, 375.0343f, 19.0839f);
         Vector3 currPos;
 
-        while (transform.localPosition != dir)
+        while (transform.position != dir)
         {
             currPos = transform.position;
             // The step eases from 0.01 toward 2 by 5% a frame and passes 1 in about 14 frames,

@@ -11,7 +11,7 @@ public class Platform_09_3 : MonoBehaviour
         Vector3 dir = new Vector3(-4.47237f, 708.6623f, -134.6481f);
         Vector3 currPos;
 
-        while (transform.localPosition != dir)
+        while (transform.position != dir)
         {
             currPos = transform.position;
             // Eases from 0.01 toward 2 by 5% a frame: 0.1095, then 0.204. It passes 1 in about 14

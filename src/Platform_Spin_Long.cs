@@ -11,7 +11,7 @@ public class Platform_Spin_Long : MonoBehaviour
         Vector3 dir = new Vector3(16.30553f, 50.75020f, 358.0282f);
         Vector3 currPos;
 
-        while (transform.localPosition != dir)
+        while (transform.position != dir)
         {
             currPos = transform.position;
             // Eases from 0.01 toward 2 by 5% a frame: 0.1095, then 0.204. It passes 1 in about 14

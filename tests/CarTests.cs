@@ -347,10 +347,48 @@ run 1
 show nextBubble
 show GameManager.bubbleScore
 show collectedError.GUIText.enabled
+show sphere_bubble
 ");
 		Assert.Contains("nextBubble position (0, 0, 0) rotation (0, 0, 0) active true text \"" + next + "\"", output);
 		Assert.Contains("GameManager.bubbleScore = " + score, output);
 		Assert.Contains("collectedError.GUIText.enabled = " + error, output);
+		// A bubble taken out of turn stays for its turn.
+		Assert.Equal(error == "true", output.Any(l => l.StartsWith("sphere_bubble position")));
+	}
+
+	// Bubble 13 counts only with three seconds in the air.
+	[Fact]
+	public void BubbleThirteenCountsAfterThreeSecondsInTheAir()
+	{
+		string[] output = Run(@"set GameManager.gameMode 1to21
+obj bonus_3x
+add bonus_3x Collider
+run 1
+set Car.Car.count_1to41 13
+" + Air + @"run 160
+send Car OnTriggerEnter bonus_3x
+run 5
+send FL OnCollisionStay Ground
+run 5
+show nextBubble
+");
+		Assert.Contains("nextBubble position (0, 0, 0) rotation (0, 0, 0) active true text \"14\"", output);
+	}
+
+	// In 1to21 mode the spin badge stays, and its particles stop after ten seconds.
+	[Fact]
+	public void ASpinBadgeStopsItsParticlesAfterTenSeconds()
+	{
+		string[] output = Run(@"set GameManager.gameMode 1to21
+obj badge_spin
+add badge_spin Collider
+add badge_spin ParticleEmitter
+run 1
+send Car OnTriggerEnter badge_spin
+run 510
+show badge_spin.ParticleEmitter.emit
+");
+		Assert.Contains("badge_spin.ParticleEmitter.emit = false", output);
 	}
 
 	[Fact]

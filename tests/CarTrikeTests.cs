@@ -313,6 +313,7 @@ send Trike OnTriggerEnter 1/sphere_bubble
 run 1
 show nextBubble
 show GameManager.bubbleScore
+show 2/sphere_bubble
 ");
 		Assert.Equal(new[] { "true", "false" }, Shown(output, "collectedError.GUIText.enabled"));
 		Assert.Contains("nextBubble position (0, 0, 0) rotation (0, 0, 0) active true text \"01\"", output);

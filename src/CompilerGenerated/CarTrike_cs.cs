@@ -134,11 +134,9 @@ namespace CompilerGenerated
 					{
 						Car.audioBonus.audio.Play();
 					}
+					UnityEngine.Object.Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetProperty(Collider.collider, "gameObject"), typeof(UnityEngine.Object)));
 				}
 			}
-			// The collider's own object is destroyed on every pass, including repeats and
-			// out-of-order bubbles.
-			UnityEngine.Object.Destroy((UnityEngine.Object)RuntimeServices.Coerce(RuntimeServices.GetProperty(Collider.collider, "gameObject"), typeof(UnityEngine.Object)));
 			return Yield(1, new WaitForSeconds(0.5f));
 		}
 	}

@@ -31,9 +31,8 @@ namespace CompilerGenerated
                 this.backPosition = this.doors.backDoor.position;
                 this.backPosition.y = this.backYValue;
                 this.doors.backDoor.position = this.backPosition;
-                // hr(true) fires only on the frame that overshoots below 0. Landing exactly on 0
-                // skips it.
-                if (this.doors.backDoor.position.y < 0)
+                // hr(true) fires on the frame that reaches or overshoots 0.
+                if (this.doors.backDoor.position.y <= 0)
                 {
                     this.backYZero = 0;
                     this.backZeroPosition = this.doors.backDoor.position;

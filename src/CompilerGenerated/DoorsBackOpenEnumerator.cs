@@ -38,8 +38,9 @@ namespace CompilerGenerated
                 this.backPosition = this.doors.backDoor.position;
                 this.backPosition.y = this.backYLerp;
                 this.doors.backDoor.position = this.backPosition;
-                // An overshoot is clamped to exactly 3.5; hr(false) runs only on that step.
-                if (this.doors.backDoor.position.y > 3.5f)
+                // Reaching or overshooting 3.5 clamps it to exactly 3.5; hr(false) runs only on
+                // that step.
+                if (this.doors.backDoor.position.y >= 3.5f)
                 {
                     this.backYClamp = 3.5f;
                     this.backClampPosition = this.doors.backDoor.position;

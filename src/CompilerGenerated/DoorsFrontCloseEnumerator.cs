@@ -31,9 +31,8 @@ namespace CompilerGenerated
                 this.frontPosition = this.doors.frontDoor.position;
                 this.frontPosition.y = this.frontYValue;
                 this.doors.frontDoor.position = this.frontPosition;
-                // hq(true) fires only on the frame that overshoots below 0. Landing exactly on 0
-                // skips it.
-                if (this.doors.frontDoor.position.y < 0)
+                // hq(true) fires on the frame that reaches or overshoots 0.
+                if (this.doors.frontDoor.position.y <= 0)
                 {
                     this.frontYZero = 0;
                     this.frontZeroPosition = this.doors.frontDoor.position;

@@ -38,9 +38,9 @@ namespace CompilerGenerated
                 this.frontPosition = this.doors.frontDoor.position;
                 this.frontPosition.y = this.frontYLerp;
                 this.doors.frontDoor.position = this.frontPosition;
-                // An overshoot is snapped back to exactly 3.5; hq(false) and hiding the inside
-                // happen only on this clamped step.
-                if (this.doors.frontDoor.position.y > 3.5f)
+                // Reaching or overshooting 3.5 snaps it to exactly 3.5; hq(false) and hiding the
+                // inside happen only on this clamped step.
+                if (this.doors.frontDoor.position.y >= 3.5f)
                 {
                     this.frontYClamp = 3.5f;
                     this.frontClampPosition = this.doors.frontDoor.position;

@@ -179,10 +179,11 @@ namespace UnityEngine
 			return found;
 		}
 
+		// As in Unity, a per-frame message written as a coroutine is not called.
 		static void Send(string message)
 		{
 			foreach (MonoBehaviour script in Scripts(2))
-				if (script.enabled && !script.destroyed)
+				if (script.enabled && !script.destroyed && !typeof(IEnumerator).IsAssignableFrom(FindMethod(script.GetType(), message)?.ReturnType ?? typeof(void)))
 					Call(script, message, null);
 		}
 
