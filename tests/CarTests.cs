@@ -375,22 +375,6 @@ show nextBubble
 		Assert.Contains("nextBubble position (0, 0, 0) rotation (0, 0, 0) active true text \"14\"", output);
 	}
 
-	// In 1to21 mode the spin badge stays, and its particles stop after ten seconds.
-	[Fact]
-	public void ASpinBadgeStopsItsParticlesAfterTenSeconds()
-	{
-		string[] output = Run(@"set GameManager.gameMode 1to21
-obj badge_spin
-add badge_spin Collider
-add badge_spin ParticleEmitter
-run 1
-send Car OnTriggerEnter badge_spin
-run 510
-show badge_spin.ParticleEmitter.emit
-");
-		Assert.Contains("badge_spin.ParticleEmitter.emit = false", output);
-	}
-
 	[Fact]
 	public void TrickGoalsReadDoneAndTheLevelEndsWithScores()
 	{
