@@ -183,7 +183,7 @@ namespace UnityEngine
 		static void Send(string message)
 		{
 			foreach (MonoBehaviour script in Scripts(2))
-				if (script.enabled && !script.destroyed && !typeof(IEnumerator).IsAssignableFrom(FindMethod(script.GetType(), message)?.ReturnType ?? typeof(void)))
+				if (script.enabled && !script.destroyed && FindMethod(script.GetType(), message)?.ReturnType != typeof(IEnumerator))
 					Call(script, message, null);
 		}
 
