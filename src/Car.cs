@@ -557,34 +557,34 @@ public partial class Car : MonoBehaviour {
 	}
 	
 	public IEnumerator carControls () {
-		return new CompilerGenerated.CarSequence(this).GetEnumerator();
+		return new CompilerGenerated.CarControlsSequence(this).GetEnumerator();
 	}
 	
-	internal bool eb () {
+	internal bool OffGround () {
 		return offGround;
 	}
 	
-	internal float ec () {
+	internal float NextJump () {
 		return nextJump;
 	}
 	
-	internal float ec (float value) {
+	internal float NextJump (float value) {
 		return nextJump = value;
 	}
 	
-	internal float ed () {
+	internal float NextReset () {
 		return nextReset;
 	}
 	
-	internal float ed (float value) {
+	internal float NextReset (float value) {
 		return nextReset = value;
 	}
 	
-	internal float ee () {
+	internal float NextMirror () {
 		return nextMirror;
 	}
 	
-	internal float ee (float value) {
+	internal float NextMirror (float value) {
 		return nextMirror = value;
 	}
 }

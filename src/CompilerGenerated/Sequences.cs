@@ -42,21 +42,21 @@ namespace CompilerGenerated
 	}
 
 	/// <summary>
-	/// Every CarSequence enumeration creates a new CarTeleportEnumerator for the same Car.
+	/// Every CarControlsSequence enumeration creates a new CarControlsEnumerator for the same Car.
 	/// </summary>
 	[System.Serializable]
-	internal sealed class CarSequence : GenericGenerator<object>
+	internal sealed class CarControlsSequence : GenericGenerator<object>
 	{
 		internal Car Car;
 
-		public CarSequence(Car owner)
+		public CarControlsSequence(Car owner)
 		{
 			Car = owner;
 		}
 
 		public override IEnumerator<object> GetEnumerator()
 		{
-			return new CarTeleportEnumerator(Car);
+			return new CarControlsEnumerator(Car);
 		}
 	}
 

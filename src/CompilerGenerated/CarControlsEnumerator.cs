@@ -10,10 +10,10 @@ namespace CompilerGenerated
     /// GameManager flags and one-second cooldowns.
     /// </summary>
     [global::System.Serializable]
-    internal class CarTeleportEnumerator : global::Boo.Lang.GenericGeneratorEnumerator<object>, IEnumerator
+    internal class CarControlsEnumerator : global::Boo.Lang.GenericGeneratorEnumerator<object>, IEnumerator
     {
         internal int EnvChoice;
-        internal int ResetMirrorAngle;
+        internal int ResetRoll;
         internal global::UnityEngine.Vector3 ResetEuler;
         internal float TargetYawOne;
         internal global::UnityEngine.Quaternion RotationOne;
@@ -35,7 +35,7 @@ namespace CompilerGenerated
         internal global::UnityEngine.Quaternion RotationNine;
         internal Car Owner;
 
-        public CarTeleportEnumerator(Car self_)
+        public CarControlsEnumerator(Car self_)
         {
             Owner = self_;
         }
@@ -52,9 +52,9 @@ namespace CompilerGenerated
             // yielding.
             if (!GameManager.pausing && GameManager.can_start)
             {
-                // Trick torques need eb() to be true and either shift key held; each arrow press
-                // applies one impulse.
-                if (Owner.eb() && (Input.GetKey("left shift") || Input.GetKey("right shift")))
+                // Trick torques need OffGround() to be true and either shift key held; each arrow
+                // press applies one impulse.
+                if (Owner.OffGround() && (Input.GetKey("left shift") || Input.GetKey("right shift")))
                 {
                     // Up and down torque the car about its own X axis with 250 in opposite
                     // directions.
@@ -79,9 +79,9 @@ namespace CompilerGenerated
                     }
                 }
 
-                // Jump requires eb() to be false, so jumping and tricks never apply in the same
-                // state.
-                if (Input.GetButton("jump") && !GameManager.jumping && global::UnityEngine.Time.fixedTime > Owner.ec() && !Owner.eb())
+                // Jump requires OffGround() to be false, so jumping and tricks never apply in the
+                // same state.
+                if (Input.GetButton("jump") && !GameManager.jumping && global::UnityEngine.Time.fixedTime > Owner.NextJump() && !Owner.OffGround())
                 {
                     // Superjump pushes with 7000 instead of 3000.
                     if (!GameManager.superjumpEnabled)
@@ -94,33 +94,34 @@ namespace CompilerGenerated
                     }
                     // The next jump is allowed only after fixedTime passes now plus 1 second, e.g.
                     // a jump at 10.0 blocks until after 11.0.
-                    Owner.ec(global::UnityEngine.Time.fixedTime + 1f);
+                    Owner.NextJump(global::UnityEngine.Time.fixedTime + 1f);
                     // GameManager.jumping also blocks repeats until something else clears it.
                     GameManager.jumping = true;
                 }
 
-                // Reset uses the same eb() rule and its own one-second cooldown stored through ed.
-                if (Input.GetButtonDown("reset") && !GameManager.resetting && global::UnityEngine.Time.fixedTime > Owner.ed() && !Owner.eb())
+                // Reset uses the same OffGround() rule and its own one-second cooldown stored through
+                // NextReset.
+                if (Input.GetButtonDown("reset") && !GameManager.resetting && global::UnityEngine.Time.fixedTime > Owner.NextReset() && !Owner.OffGround())
                 {
                     // The lift is in world axes: 0.65 up and 0.5 along world Z, not the car's
                     // forward.
                     Owner.transform.position = Owner.transform.position + new Vector3(0f, 0.65f, 0.5f);
-                    ResetMirrorAngle = 0;
+                    ResetRoll = 0;
                     ResetEuler = Owner.transform.eulerAngles;
                     // Only roll is zeroed; pitch and heading are kept.
-                    ResetEuler.z = ResetMirrorAngle;
+                    ResetEuler.z = ResetRoll;
                     Owner.transform.eulerAngles = ResetEuler;
-                    Owner.ed(global::UnityEngine.Time.fixedTime + 1f);
+                    Owner.NextReset(global::UnityEngine.Time.fixedTime + 1f);
                     GameManager.resetting = true;
                 }
 
-                // Mirror needs mirrorEnabled and its own one-second cooldown through ee, and
-                // ignores eb().
-                if (Input.GetButtonDown("mirror") && !GameManager.mirroring && GameManager.mirrorEnabled && global::UnityEngine.Time.fixedTime > Owner.ee())
+                // Mirror needs mirrorEnabled and its own one-second cooldown through NextMirror, and
+                // ignores OffGround().
+                if (Input.GetButtonDown("mirror") && !GameManager.mirroring && GameManager.mirrorEnabled && global::UnityEngine.Time.fixedTime > Owner.NextMirror())
                 {
                     // Turns the heading by 180 degrees and clears pitch and roll.
                     Owner.transform.eulerAngles = new Vector3(0f, Owner.transform.eulerAngles.y + 180f, 0f);
-                    Owner.ee(global::UnityEngine.Time.fixedTime + 1f);
+                    Owner.NextMirror(global::UnityEngine.Time.fixedTime + 1f);
                     GameManager.mirroring = true;
                 }
 
