@@ -3,8 +3,8 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// The rest of CarTrike: what it takes from outside, the HUD it finds, and the state behind the
-/// accessors its Update, FixedUpdate and pickup routine use. It keeps the same state Car does.
+/// The rest of CarTrike: what it takes from outside, the HUD it finds, and the state its Update,
+/// FixedUpdate and pickup routine use. It keeps the same state Car does.
 /// </summary>
 [Serializable]
 public partial class CarTrike : MonoBehaviour
@@ -104,49 +104,9 @@ public partial class CarTrike : MonoBehaviour
   collectedError.guiText.gameObject.active = false;
  }
  
- internal bool fi() { return offGround; }
- internal bool fi(bool value) { return offGround = value; }
- internal float fj() { return nextJump; }
- internal float fj(float value) { return nextJump = value; }
- internal float fk() { return nextReset; }
- internal float fk(float value) { return nextReset = value; }
- internal float fl() { return nextMirror; }
- internal float fl(float value) { return nextMirror = value; }
- internal bool fp() { return flyLocked; }
- internal bool fq() { return cansuperspin; }
- internal bool fq(bool value) { return cansuperspin = value; }
- internal float fr() { return spinningTime; }
- internal float fr(float value) { return spinningTime = value; }
- internal float fs() { return hangtime; }
- internal float fs(float value) { return hangtime = value; }
- internal bool ft() { return canHTI; }
- internal bool ft(bool value) { return canHTI = value; }
- internal bool fu() { return canHTA; }
- internal bool fu(bool value) { return canHTA = value; }
- internal bool fv() { return canHT; }
- internal bool fv(bool value) { return canHT = value; }
- internal int fw() { return old_superspin; }
- internal int fw(int value) { return old_superspin = value; }
- internal int fx() { return old_hangtime; }
- internal int fx(int value) { return old_hangtime = value; }
- internal int fy() { return old_hangtimeA; }
- internal int fy(int value) { return old_hangtimeA = value; }
- internal int fz() { return old_hangtimeI; }
- internal int fz(int value) { return old_hangtimeI = value; }
- internal GUIText ga() { return trick_superspin; }
- internal GUIText gb() { return trick_hangtime; }
- internal GUIText gc() { return trick_hangtimeA; }
- internal GUIText gd() { return trick_hangtimeI; }
- internal GameObject ge() { return imgPower; }
- internal GameObject gf() { return timer; }
- internal GUITexture gg() { return flash_superspin; }
- internal GUITexture gh() { return flash_hangtime; }
- internal GUITexture gi() { return flash_hangtimeA; }
- internal GUITexture gj() { return flash_hangtimeI; }
- internal GameObject gk() { return trickmaster; }
- internal int gl() { return count_1to41; }
- internal int gl(int value) { return count_1to41 = value; }
- internal GUIText gm() { return nextBubble; }
+ internal int Count1to41() { return count_1to41; }
+ internal int Count1to41(int value) { return count_1to41 = value; }
+ internal GUIText NextBubble() { return nextBubble; }
  
  public virtual void Main()
  {

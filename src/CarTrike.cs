@@ -33,9 +33,9 @@ public partial class CarTrike : MonoBehaviour
  {
   if (!GameManager.pausing && GameManager.can_start)
   {
-   // Mid-air rotation only applies while fi() reports the vehicle airborne. GetKeyDown makes each
-   // press a single torque impulse, not a continuous push.
-   if (fi())
+   // Mid-air rotation only applies while offGround reports the vehicle airborne. GetKeyDown makes
+   // each press a single torque impulse, not a continuous push.
+   if (offGround)
    {
     if (Input.GetKey("left ctrl") || Input.GetKey("right ctrl"))
     {
@@ -61,10 +61,10 @@ public partial class CarTrike : MonoBehaviour
      }
     }
    }
-   // Jump needs the vehicle grounded and past the fj() cooldown. Setting fj to fixedTime + 1
-   // allows at most one jump per second, and GameManager.jumping blocks repeats until something
+   // Jump needs the vehicle grounded and past the nextJump cooldown. Setting nextJump to fixedTime
+   // + 1 allows at most one jump per second, and GameManager.jumping blocks repeats until something
    // else clears it.
-   if (Input.GetButton("jump") && !GameManager.jumping && Input.GetButton("jump") && Time.fixedTime > fj() && !fi())
+   if (Input.GetButton("jump") && !GameManager.jumping && Input.GetButton("jump") && Time.fixedTime > nextJump && !offGround)
    {
     if (!GameManager.superjumpEnabled)
     {
@@ -74,27 +74,27 @@ public partial class CarTrike : MonoBehaviour
     {
      rigidbody.AddForce(Vector3.up * 7000);
     }
-    fj(Time.fixedTime + 1f);
+    nextJump = Time.fixedTime + 1f;
     GameManager.jumping = true;
    }
-   if (Input.GetButtonDown("reset") && !GameManager.resetting && Input.GetButtonDown("reset") && Time.fixedTime > fk() && !fi())
+   if (Input.GetButtonDown("reset") && !GameManager.resetting && Input.GetButtonDown("reset") && Time.fixedTime > nextReset && !offGround)
    {
     // The vehicle is lifted 0.65 and nudged 0.5 forward in world space, then its roll is zeroed
-    // while pitch and yaw are kept. Reset shares the one-second cooldown pattern through fk().
+    // while pitch and yaw are kept. Reset shares the one-second cooldown pattern through nextReset.
     transform.position = transform.position + new Vector3(0, 0.65f, 0.5f);
     int ResetRoll = 0;
     Vector3 ResetEuler = transform.eulerAngles;
     ResetEuler.z = ResetRoll;
     transform.eulerAngles = ResetEuler;
-    fk(Time.fixedTime + 1f);
+    nextReset = Time.fixedTime + 1f;
     GameManager.resetting = true;
    }
-   if (Input.GetButtonDown("mirror") && !GameManager.mirroring && GameManager.mirrorEnabled && Input.GetButtonDown("mirror") && Time.fixedTime > fl())
+   if (Input.GetButtonDown("mirror") && !GameManager.mirroring && GameManager.mirrorEnabled && Input.GetButtonDown("mirror") && Time.fixedTime > nextMirror)
    {
     // Mirror keeps only the yaw, turned by 180 degrees, and zeroes pitch and roll. For example, a
     // yaw of 30 becomes 210.
     transform.eulerAngles = new Vector3(0, transform.eulerAngles.y + 180, 0);
-    fl(Time.fixedTime + 1f);
+    nextMirror = Time.fixedTime + 1f;
     GameManager.mirroring = true;
    }
    // Teleport spans two frames. The press sets teleporting and spends one charge, and a later
@@ -213,68 +213,68 @@ public partial class CarTrike : MonoBehaviour
   {
    if (GameManager.can_start)
    {
-    // Airborne means wheeloff is set and fp() is false. On landing, the bump sound plays once only
-    // if the previous step was airborne.
-    if (WheelTrike.wheeloff && WheelTrike.wheeloff && WheelTrike.wheeloff && !fp())
+    // Airborne means wheeloff is set and flyLocked is false. On landing, the bump sound plays once
+    // only if the previous step was airborne.
+    if (WheelTrike.wheeloff && WheelTrike.wheeloff && WheelTrike.wheeloff && !flyLocked)
     {
-     fi(true);
+     offGround = true;
     }
     else
     {
-     if (!GameManager.opt_bumpsound && fi() && GameManager.instance.can_sfx())
+     if (!GameManager.opt_bumpsound && offGround && GameManager.instance.can_sfx())
      {
       bump.audio.Play();
      }
-     fi(false);
+     offGround = false;
     }
-    // Spin scoring needs angular speed above 3.5 rad/s, fq() not locked out, and the vehicle in
-    // the air. For example, 5 rad/s adds round(2.5) = 2 points per step.
-    if (rigidbody.angularVelocity.magnitude > 3.5f && fq() && fi())
+    // Spin scoring needs angular speed above 3.5 rad/s, cansuperspin not locked out, and the vehicle
+    // in the air. For example, 5 rad/s adds round(2.5) = 2 points per step.
+    if (rigidbody.angularVelocity.magnitude > 3.5f && cansuperspin && offGround)
     {
      GameManager.rotScore = checked((int)(GameManager.rotScore + Mathf.Round(rigidbody.angularVelocity.magnitude / 2)));
-     fr(fr() + Time.deltaTime);
-     // After 0.6 s of continuous fast spin, a super spin is credited. fq is cleared inside
-     // showSuperSpin, so a new spin cannot start until that coroutine ends.
-     if (fr() > 0.6f && fq())
+     spinningTime = spinningTime + Time.deltaTime;
+     // After 0.6 s of continuous fast spin, a super spin is credited. cansuperspin is cleared
+     // inside showSuperSpin, so a new spin cannot start until that coroutine ends.
+     if (spinningTime > 0.6f && cansuperspin)
      {
       StartCoroutine(showSuperSpin());
      }
     }
     else
     {
-     fr(0);
+     spinningTime = 0;
     }
-    if (fi())
+    if (offGround)
     {
-     fs(fs() + Time.deltaTime);
+     hangtime = hangtime + Time.deltaTime;
      // Thresholds run from high to low (4, 3 and 1.8 s). Each tier fires once per flight and uses
-     // ft, fu and fv as one-shot latches, so a long jump scores all three tiers.
-     if ((fs() > 4 && ft()))
+     // canHTI, canHTA and canHT as one-shot latches, so a long jump scores all three tiers.
+     if ((hangtime > 4 && canHTI))
      {
       GameManager.hangTimeI = checked(GameManager.hangTimeI + 1);
-      if (ft())
+      if (canHTI)
       {
        StartCoroutine(playHangtime(hangTimeI));
       }
-      ft(false);
+      canHTI = false;
      }
-     if ((fs() > 3 && fu()))
+     if ((hangtime > 3 && canHTA))
      {
       GameManager.hangTimeA = checked(GameManager.hangTimeA + 1);
-      if (fu())
+      if (canHTA)
       {
        StartCoroutine(playHangtime(hangTimeA));
       }
-      fu(false);
+      canHTA = false;
      }
-     if ((fs() > 1.8f && fv()))
+     if ((hangtime > 1.8f && canHT))
      {
       GameManager.hangTime = checked(GameManager.hangTime + 1);
-      if (fv())
+      if (canHT)
       {
        StartCoroutine(playHangtime(hangTime));
       }
-      fv(false);
+      canHT = false;
      }
     }
     else
@@ -307,31 +307,31 @@ public partial class CarTrike : MonoBehaviour
       audio_brakes.audio.Stop();
      }
      // Landing resets the air timer and rearms all three hangtime latches for the next flight.
-     fs(0);
-     fv(true);
-     ft(true);
-     fu(true);
+     hangtime = 0;
+     canHT = true;
+     canHTI = true;
+     canHTA = true;
     }
    }
-   // fw through fz hold last step's counters. A rise since then triggers the matching overlay
+   // The old_* fields hold last step's counters. A rise since then triggers the matching overlay
    // flash once per increment.
    if (GameManager.gameMode == "Trick")
    {
-    if (fw() < GameManager.superSpin)
+    if (old_superspin < GameManager.superSpin)
     {
      StartCoroutine(flashTrickmaster(1));
     }
-    if (fx() < GameManager.hangTime)
+    if (old_hangtime < GameManager.hangTime)
     {
      StartCoroutine(showTrickmaster());
      StartCoroutine(flashTrickmaster(2));
     }
-    if (fy() < GameManager.hangTimeA)
+    if (old_hangtimeA < GameManager.hangTimeA)
     {
      StartCoroutine(showTrickmaster());
      StartCoroutine(flashTrickmaster(3));
     }
-    if (fz() < GameManager.hangTimeI)
+    if (old_hangtimeI < GameManager.hangTimeI)
     {
      StartCoroutine(showTrickmaster());
      StartCoroutine(flashTrickmaster(4));
@@ -340,43 +340,43 @@ public partial class CarTrike : MonoBehaviour
     // three pad to two digits, for example 7 becomes "07/20".
     if (GameManager.superSpin < 20)
     {
-     ga().text = (Boo.Lang.Runtime.RuntimeServices.op_Addition(System.Convert.ToString(GameManager.superSpin).PadLeft(2, System.Convert.ToChar("0")), "/20"));
+     trick_superspin.text = (Boo.Lang.Runtime.RuntimeServices.op_Addition(System.Convert.ToString(GameManager.superSpin).PadLeft(2, System.Convert.ToChar("0")), "/20"));
     }
     else
     {
-     ga().text = "Done";
+     trick_superspin.text = "Done";
     }
     if (GameManager.hangTime < 30)
     {
-     gb().text = (Boo.Lang.Runtime.RuntimeServices.op_Addition(System.Convert.ToString(GameManager.hangTime).PadLeft(2, System.Convert.ToChar("0")), "/30"));
+     trick_hangtime.text = (Boo.Lang.Runtime.RuntimeServices.op_Addition(System.Convert.ToString(GameManager.hangTime).PadLeft(2, System.Convert.ToChar("0")), "/30"));
     }
     else
     {
-     gb().text = "Done";
+     trick_hangtime.text = "Done";
     }
     if (GameManager.hangTimeA < 10)
     {
-     gc().text = (Boo.Lang.Runtime.RuntimeServices.op_Addition(System.Convert.ToString(GameManager.hangTimeA).PadLeft(2, System.Convert.ToChar("0")), "/10"));
+     trick_hangtimeA.text = (Boo.Lang.Runtime.RuntimeServices.op_Addition(System.Convert.ToString(GameManager.hangTimeA).PadLeft(2, System.Convert.ToChar("0")), "/10"));
     }
     else
     {
-     gc().text = "Done";
+     trick_hangtimeA.text = "Done";
     }
     if (GameManager.hangTimeI < 5)
     {
-     gd().text = (Boo.Lang.Runtime.RuntimeServices.op_Addition(System.Convert.ToString(GameManager.hangTimeI), "/5"));
+     trick_hangtimeI.text = (Boo.Lang.Runtime.RuntimeServices.op_Addition(System.Convert.ToString(GameManager.hangTimeI), "/5"));
     }
     else
     {
-     gd().text = "Done";
+     trick_hangtimeI.text = "Done";
     }
-    fw(GameManager.superSpin);
-    fx(GameManager.hangTime);
-    fy(GameManager.hangTimeA);
-    fz(GameManager.hangTimeI);
+    old_superspin = GameManager.superSpin;
+    old_hangtime = GameManager.hangTime;
+    old_hangtimeA = GameManager.hangTimeA;
+    old_hangtimeI = GameManager.hangTimeI;
     // The level ends only when all four labels read "Done", so the check depends on these exact
     // strings being set above.
-    if (gd().text == "Done" && gc().text == "Done" && gb().text == "Done" && ga().text == "Done")
+    if (trick_hangtimeI.text == "Done" && trick_hangtimeA.text == "Done" && trick_hangtime.text == "Done" && trick_superspin.text == "Done")
     {
      Application.LoadLevel("_Scores");
     }
@@ -410,34 +410,34 @@ public partial class CarTrike : MonoBehaviour
  
  public virtual IEnumerator showHangtimeF()
  {
-  if (ge() && !ge().guiTexture.enabled)
+  if (imgPower && !imgPower.guiTexture.enabled)
   {
-   ge().guiTexture.enabled = true;
+   imgPower.guiTexture.enabled = true;
    Instantiate(red_particles, transform.position, transform.rotation);
    // Each showing costs 100 bubbleScore and adds one bubbleCount. The enabled check keeps these
    // from being applied again while the texture is up.
    GameManager.bubbleScore = checked(GameManager.bubbleScore - 100);
    GameManager.bubbleCount = checked(GameManager.bubbleCount + 1);
    yield return new WaitForSeconds(2);
-   ge().guiTexture.enabled = false;
+   imgPower.guiTexture.enabled = false;
   }
  }
  
  public virtual IEnumerator showSuperSpin()
  {
-  // The guard tests gk even in Trick mode, where gf is the one shown, so only gk being on blocks a
-  // repeat.
-  if (!gk().guiTexture.enabled)
+  // The guard tests trickmaster even in Trick mode, where timer is the one shown, so only
+  // trickmaster being on blocks a repeat.
+  if (!trickmaster.guiTexture.enabled)
   {
    if (GameManager.gameMode == "Trick")
    {
-    gf().guiTexture.enabled = true;
+    timer.guiTexture.enabled = true;
    }
    else
    {
-    gk().guiTexture.enabled = true;
+    trickmaster.guiTexture.enabled = true;
    }
-   fq(false);
+   cansuperspin = false;
    GameManager.superSpin = checked(GameManager.superSpin + 1);
    if (!audio_spinout.audio.isPlaying && GameManager.instance.can_sfx())
    {
@@ -446,16 +446,16 @@ public partial class CarTrike : MonoBehaviour
    yield return new WaitForSeconds(1);
    if (GameManager.gameMode == "Trick")
    {
-    gf().guiTexture.enabled = false;
+    timer.guiTexture.enabled = false;
    }
    else
    {
-    gk().guiTexture.enabled = false;
+    trickmaster.guiTexture.enabled = false;
    }
-   // The extra second with the texture hidden keeps fq off for 2 s in total, which spaces super
-   // spins at least that far apart.
+   // The extra second with the texture hidden keeps cansuperspin off for 2 s in total, which
+   // spaces super spins at least that far apart.
    yield return new WaitForSeconds(1);
-   fq(true);
+   cansuperspin = true;
   }
  }
  
@@ -468,135 +468,135 @@ public partial class CarTrike : MonoBehaviour
   if (RuntimeServices.EqualityOperator(CurrentTrick, 1))
   {
    float Trick1StartAlpha = 0f;
-   Color Trick1StartColor = gg().color;
+   Color Trick1StartColor = flash_superspin.color;
    Trick1StartColor.a = Trick1StartAlpha;
-   gg().color = Trick1StartColor;
-   gg().enabled = true;
-   while (gg().color.a < 0.5f)
+   flash_superspin.color = Trick1StartColor;
+   flash_superspin.enabled = true;
+   while (flash_superspin.color.a < 0.5f)
    {
-    float Trick1RiseAlpha = gg().color.a + (Time.deltaTime * 4);
-    Color Trick1RiseColor = gg().color;
+    float Trick1RiseAlpha = flash_superspin.color.a + (Time.deltaTime * 4);
+    Color Trick1RiseColor = flash_superspin.color;
     Trick1RiseColor.a = Trick1RiseAlpha;
-    gg().color = Trick1RiseColor;
+    flash_superspin.color = Trick1RiseColor;
     yield return null;
    }
    yield return new WaitForSeconds(0.3f);
-   while (gg().color.a > 0f)
+   while (flash_superspin.color.a > 0f)
    {
-    float Trick1FallAlpha = gg().color.a - Time.deltaTime;
-    Color Trick1FallColor = gg().color;
+    float Trick1FallAlpha = flash_superspin.color.a - Time.deltaTime;
+    Color Trick1FallColor = flash_superspin.color;
     Trick1FallColor.a = Trick1FallAlpha;
-    gg().color = Trick1FallColor;
+    flash_superspin.color = Trick1FallColor;
     yield return null;
    }
-   gg().enabled = false;
+   flash_superspin.enabled = false;
    float Trick1ResetAlpha = 0f;
-   Color Trick1ResetColor = gg().color;
+   Color Trick1ResetColor = flash_superspin.color;
    Trick1ResetColor.a = Trick1ResetAlpha;
-   gg().color = Trick1ResetColor;
+   flash_superspin.color = Trick1ResetColor;
   }
   else
   if (RuntimeServices.EqualityOperator(CurrentTrick, 2))
   {
    float Trick2StartAlpha = 0f;
-   Color Trick2StartColor = gh().color;
+   Color Trick2StartColor = flash_hangtime.color;
    Trick2StartColor.a = Trick2StartAlpha;
-   gh().color = Trick2StartColor;
-   gh().enabled = true;
-   while (gh().color.a < 0.5f)
+   flash_hangtime.color = Trick2StartColor;
+   flash_hangtime.enabled = true;
+   while (flash_hangtime.color.a < 0.5f)
    {
-    float Trick2RiseAlpha = gh().color.a + (Time.deltaTime * 4);
-    Color Trick2RiseColor = gh().color;
+    float Trick2RiseAlpha = flash_hangtime.color.a + (Time.deltaTime * 4);
+    Color Trick2RiseColor = flash_hangtime.color;
     Trick2RiseColor.a = Trick2RiseAlpha;
-    gh().color = Trick2RiseColor;
+    flash_hangtime.color = Trick2RiseColor;
     yield return null;
    }
    yield return new WaitForSeconds(0.3f);
-   while (gh().color.a > 0f)
+   while (flash_hangtime.color.a > 0f)
    {
-    float Trick2FallAlpha = gh().color.a - Time.deltaTime;
-    Color Trick2FallColor = gh().color;
+    float Trick2FallAlpha = flash_hangtime.color.a - Time.deltaTime;
+    Color Trick2FallColor = flash_hangtime.color;
     Trick2FallColor.a = Trick2FallAlpha;
-    gh().color = Trick2FallColor;
+    flash_hangtime.color = Trick2FallColor;
     yield return null;
    }
-   gh().enabled = false;
+   flash_hangtime.enabled = false;
    float Trick2ResetAlpha = 0f;
-   Color Trick2ResetColor = gh().color;
+   Color Trick2ResetColor = flash_hangtime.color;
    Trick2ResetColor.a = Trick2ResetAlpha;
-   gh().color = Trick2ResetColor;
+   flash_hangtime.color = Trick2ResetColor;
   }
   else
   if (RuntimeServices.EqualityOperator(CurrentTrick, 3))
   {
    float Trick3StartAlpha = 0f;
-   Color Trick3StartColor = gi().color;
+   Color Trick3StartColor = flash_hangtimeA.color;
    Trick3StartColor.a = Trick3StartAlpha;
-   gi().color = Trick3StartColor;
-   gi().enabled = true;
-   while (gi().color.a < 0.5f)
+   flash_hangtimeA.color = Trick3StartColor;
+   flash_hangtimeA.enabled = true;
+   while (flash_hangtimeA.color.a < 0.5f)
    {
-    float Trick3RiseAlpha = gi().color.a + (Time.deltaTime * 4);
-    Color Trick3RiseColor = gi().color;
+    float Trick3RiseAlpha = flash_hangtimeA.color.a + (Time.deltaTime * 4);
+    Color Trick3RiseColor = flash_hangtimeA.color;
     Trick3RiseColor.a = Trick3RiseAlpha;
-    gi().color = Trick3RiseColor;
+    flash_hangtimeA.color = Trick3RiseColor;
     yield return null;
    }
    yield return new WaitForSeconds(0.3f);
-   while (gi().color.a > 0f)
+   while (flash_hangtimeA.color.a > 0f)
    {
-    float Trick3FallAlpha = gi().color.a - Time.deltaTime;
-    Color Trick3FallColor = gi().color;
+    float Trick3FallAlpha = flash_hangtimeA.color.a - Time.deltaTime;
+    Color Trick3FallColor = flash_hangtimeA.color;
     Trick3FallColor.a = Trick3FallAlpha;
-    gi().color = Trick3FallColor;
+    flash_hangtimeA.color = Trick3FallColor;
     yield return null;
    }
-   gi().enabled = false;
+   flash_hangtimeA.enabled = false;
    float Trick3ResetAlpha = 0f;
-   Color Trick3ResetColor = gi().color;
+   Color Trick3ResetColor = flash_hangtimeA.color;
    Trick3ResetColor.a = Trick3ResetAlpha;
-   gi().color = Trick3ResetColor;
+   flash_hangtimeA.color = Trick3ResetColor;
   }
   else
   if (RuntimeServices.EqualityOperator(CurrentTrick, 4))
   {
    float Trick4StartAlpha = 0f;
-   Color Trick4StartColor = gj().color;
+   Color Trick4StartColor = flash_hangtimeI.color;
    Trick4StartColor.a = Trick4StartAlpha;
-   gj().color = Trick4StartColor;
-   gj().enabled = true;
-   while (gj().color.a < 0.5f)
+   flash_hangtimeI.color = Trick4StartColor;
+   flash_hangtimeI.enabled = true;
+   while (flash_hangtimeI.color.a < 0.5f)
    {
-    float Trick4RiseAlpha = gj().color.a + (Time.deltaTime * 4);
-    Color Trick4RiseColor = gj().color;
+    float Trick4RiseAlpha = flash_hangtimeI.color.a + (Time.deltaTime * 4);
+    Color Trick4RiseColor = flash_hangtimeI.color;
     Trick4RiseColor.a = Trick4RiseAlpha;
-    gj().color = Trick4RiseColor;
+    flash_hangtimeI.color = Trick4RiseColor;
     yield return null;
    }
    yield return new WaitForSeconds(0.3f);
-   while (gj().color.a > 0f)
+   while (flash_hangtimeI.color.a > 0f)
    {
-    float Trick4FallAlpha = gj().color.a - Time.deltaTime;
-    Color Trick4FallColor = gj().color;
+    float Trick4FallAlpha = flash_hangtimeI.color.a - Time.deltaTime;
+    Color Trick4FallColor = flash_hangtimeI.color;
     Trick4FallColor.a = Trick4FallAlpha;
-    gj().color = Trick4FallColor;
+    flash_hangtimeI.color = Trick4FallColor;
     yield return null;
    }
-   gj().enabled = false;
+   flash_hangtimeI.enabled = false;
    float Trick4ResetAlpha = 0f;
-   Color Trick4ResetColor = gj().color;
+   Color Trick4ResetColor = flash_hangtimeI.color;
    Trick4ResetColor.a = Trick4ResetAlpha;
-   gj().color = Trick4ResetColor;
+   flash_hangtimeI.color = Trick4ResetColor;
   }
  }
  
  public virtual IEnumerator showTrickmaster()
  {
-  if (gf() && !gf().guiTexture.enabled)
+  if (timer && !timer.guiTexture.enabled)
   {
-   gf().guiTexture.enabled = true;
+   timer.guiTexture.enabled = true;
    yield return new WaitForSeconds(1);
-   gf().guiTexture.enabled = false;
+   timer.guiTexture.enabled = false;
   }
  }
 }

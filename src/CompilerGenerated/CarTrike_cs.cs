@@ -56,15 +56,15 @@ namespace CompilerGenerated
 				{
 					// A bubble only counts when its root name equals the current counter as text,
 					// e.g. counter 3 needs a root named "3"; any other bubble shows the error.
-					if (!RuntimeServices.EqualityOperator(RuntimeServices.GetProperty(HitRootObject(), "name"), Car.gl().ToString()))
+					if (!RuntimeServices.EqualityOperator(RuntimeServices.GetProperty(HitRootObject(), "name"), Car.Count1to41().ToString()))
 					{
 						Car.StartCoroutine_Auto(Car.showCollectedError());
 					}
 					else
 					{
-						Car.gl(checked(Car.gl() + 1));
+						Car.Count1to41(checked(Car.Count1to41() + 1));
 						// Counter is shown two digits wide, so 7 displays as "07".
-						Car.gm().text = Car.gl().ToString().PadLeft(2, '0');
+						Car.NextBubble().text = Car.Count1to41().ToString().PadLeft(2, '0');
 						UnityEngine.Object.Instantiate(Car.teleport_particle, (Vector3)RuntimeServices.GetProperty(RuntimeServices.GetProperty(Collider.collider, "transform"), "position"), Car.transform.rotation);
 						UnityEngine.Object.Destroy((UnityEngine.Object)RuntimeServices.Coerce(HitRootObject(), typeof(UnityEngine.Object)));
 						GameManager.bubbleScore = checked(GameManager.bubbleScore + 100);
