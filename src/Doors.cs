@@ -145,12 +145,12 @@ public class Doors : MonoBehaviour
          
     }
 
-    internal bool hq(bool value)
+    internal bool FrontDoorClosed(bool value)
     {
         return frontdoorclosed = value;
     }
 
-    internal bool hr(bool value)
+    internal bool BackDoorClosed(bool value)
     {
         return backdoorclosed = value;
     }

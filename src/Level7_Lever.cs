@@ -140,17 +140,17 @@ public class Level7_Lever : MonoBehaviour
          
     }
 
-    internal bool hn()
+    internal bool Lever()
     {
         return lever;
     }
 
-    internal bool hn(bool value)
+    internal bool Lever(bool value)
     {
         return lever = value;
     }
 
-    internal bool ho(bool value)
+    internal bool TriggerOK(bool value)
     {
         return triggerOK = value;
     }

@@ -30,12 +30,12 @@ public class MovingPlatform04 : MonoBehaviour
         yield return StartCoroutine(move_platform());
     }
 
-    internal float gt()
+    internal float SmoothTime()
     {
         return smoothTime;
     }
 
-    internal float gt(float value)
+    internal float SmoothTime(float value)
     {
         return smoothTime = value;
     }

@@ -27,12 +27,12 @@ public class PlatformTen : MonoBehaviour
         yield return StartCoroutine(move_platform());
     }
 
-    internal float hj()
+    internal float SmoothTime()
     {
         return smoothTime;
     }
 
-    internal float hj(float value)
+    internal float SmoothTime(float value)
     {
         return smoothTime = value;
     }

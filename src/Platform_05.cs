@@ -30,12 +30,12 @@ public class Platform_05 : MonoBehaviour
         yield return StartCoroutine(move_platform());
     }
 
-    internal float gv()
+    internal float SmoothTime()
     {
         return smoothTime;
     }
 
-    internal float gv(float value)
+    internal float SmoothTime(float value)
     {
         return smoothTime = value;
     }

@@ -30,12 +30,12 @@ public class Platform_06 : MonoBehaviour
         yield return StartCoroutine(move_platform());
     }
 
-    internal float gx()
+    internal float SmoothTime()
     {
         return smoothTime;
     }
 
-    internal float gx(float value)
+    internal float SmoothTime(float value)
     {
         return smoothTime = value;
     }

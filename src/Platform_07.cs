@@ -29,12 +29,12 @@ public class Platform_07 : MonoBehaviour
         yield return StartCoroutine(move_platform());
     }
 
-    internal float gz()
+    internal float SmoothTime()
     {
         return smoothTime;
     }
 
-    internal float gz(float value)
+    internal float SmoothTime(float value)
     {
         return smoothTime = value;
     }

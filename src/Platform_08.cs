@@ -29,12 +29,12 @@ public class Platform_08 : MonoBehaviour
         yield return StartCoroutine(move_platform());
     }
 
-    internal float hb()
+    internal float SmoothTime()
     {
         return smoothTime;
     }
 
-    internal float hb(float value)
+    internal float SmoothTime(float value)
     {
         return smoothTime = value;
     }

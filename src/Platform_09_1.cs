@@ -29,12 +29,12 @@ public class Platform_09_1 : MonoBehaviour
         yield return StartCoroutine(move_platform());
     }
 
-    internal float hd()
+    internal float SmoothTime()
     {
         return smoothTime;
     }
 
-    internal float hd(float value)
+    internal float SmoothTime(float value)
     {
         return smoothTime = value;
     }

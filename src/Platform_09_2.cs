@@ -34,12 +34,12 @@ public class Platform_09_2 : MonoBehaviour
         yield return StartCoroutine(move_platform());
     }
 
-    internal float hf()
+    internal float SmoothTime()
     {
         return smoothTime;
     }
 
-    internal float hf(float value)
+    internal float SmoothTime(float value)
     {
         return smoothTime = value;
     }

@@ -28,12 +28,12 @@ public class Platform_09_3 : MonoBehaviour
         yield return StartCoroutine(move_platform());
     }
 
-    internal float hh()
+    internal float SmoothTime()
     {
         return smoothTime;
     }
 
-    internal float hh(float value)
+    internal float SmoothTime(float value)
     {
         return smoothTime = value;
     }

@@ -12,7 +12,7 @@ public class instructionsGUI : MonoBehaviour
 		return new CompilerGenerated.InstructionsWwwGenerator(this).GetEnumerator();
 	}
 
-	internal void gp(string news)
+	internal void showNews(string news)
 	{
 		guiText.text = news;
 	}

@@ -207,11 +207,11 @@ namespace CompilerGenerated
 			case 1:
 				if (Request.error != null)
 				{
-					Owner.gp("Unable to connect to the Quamelin News Server");
+					Owner.showNews("Unable to connect to the Quamelin News Server");
 				}
 				else
 				{
-					Owner.gp(Request.data.ToString());
+					Owner.showNews(Request.data.ToString());
 				}
 				Yield(2, null);
 				return false;

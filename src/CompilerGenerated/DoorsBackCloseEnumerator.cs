@@ -24,21 +24,21 @@ namespace CompilerGenerated
             {
                 return false;
             }
-            // A door already at or below 0 ends at once, and hr(true) is not called.
+            // A door already at or below 0 ends at once, and BackDoorClosed(true) is not called.
             if (this.doors.backDoor.position.y > 0)
             {
                 this.backYValue = (this.doors.backDoor.position.y - (global::UnityEngine.Time.deltaTime * 7));
                 this.backPosition = this.doors.backDoor.position;
                 this.backPosition.y = this.backYValue;
                 this.doors.backDoor.position = this.backPosition;
-                // hr(true) fires on the frame that reaches or overshoots 0.
+                // BackDoorClosed(true) fires on the frame that reaches or overshoots 0.
                 if (this.doors.backDoor.position.y <= 0)
                 {
                     this.backYZero = 0;
                     this.backZeroPosition = this.doors.backDoor.position;
                     this.backZeroPosition.y = (float) this.backYZero;
                     this.doors.backDoor.position = this.backZeroPosition;
-                    this.doors.hr(true);
+                    this.doors.BackDoorClosed(true);
                 }
                 return this.Yield(1, null);
             }

@@ -38,15 +38,15 @@ namespace CompilerGenerated
                 this.backPosition = this.doors.backDoor.position;
                 this.backPosition.y = this.backYLerp;
                 this.doors.backDoor.position = this.backPosition;
-                // Reaching or overshooting 3.5 clamps it to exactly 3.5; hr(false) runs only on
-                // that step.
+                // Reaching or overshooting 3.5 clamps it to exactly 3.5; BackDoorClosed(false) runs
+                // only on that step.
                 if (this.doors.backDoor.position.y >= 3.5f)
                 {
                     this.backYClamp = 3.5f;
                     this.backClampPosition = this.doors.backDoor.position;
                     this.backClampPosition.y = this.backYClamp;
                     this.doors.backDoor.position = this.backClampPosition;
-                    this.doors.hr(false);
+                    this.doors.BackDoorClosed(false);
                     this.doors.outside.renderer.enabled = false;
                 }
                 return this.Yield(1, null);

@@ -24,21 +24,21 @@ namespace CompilerGenerated
             {
                 return false;
             }
-            // A door already at or below 0 ends at once, and hq(true) is not called.
+            // A door already at or below 0 ends at once, and FrontDoorClosed(true) is not called.
             if (this.doors.frontDoor.position.y > 0)
             {
                 this.frontYValue = (this.doors.frontDoor.position.y - (global::UnityEngine.Time.deltaTime * 7));
                 this.frontPosition = this.doors.frontDoor.position;
                 this.frontPosition.y = this.frontYValue;
                 this.doors.frontDoor.position = this.frontPosition;
-                // hq(true) fires on the frame that reaches or overshoots 0.
+                // FrontDoorClosed(true) fires on the frame that reaches or overshoots 0.
                 if (this.doors.frontDoor.position.y <= 0)
                 {
                     this.frontYZero = 0;
                     this.frontZeroPosition = this.doors.frontDoor.position;
                     this.frontZeroPosition.y = (float) this.frontYZero;
                     this.doors.frontDoor.position = this.frontZeroPosition;
-                    this.doors.hq(true);
+                    this.doors.FrontDoorClosed(true);
                 }
                 return this.Yield(1, null);
             }

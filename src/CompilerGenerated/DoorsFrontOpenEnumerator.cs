@@ -38,15 +38,15 @@ namespace CompilerGenerated
                 this.frontPosition = this.doors.frontDoor.position;
                 this.frontPosition.y = this.frontYLerp;
                 this.doors.frontDoor.position = this.frontPosition;
-                // Reaching or overshooting 3.5 snaps it to exactly 3.5; hq(false) and hiding the
-                // inside happen only on this clamped step.
+                // Reaching or overshooting 3.5 snaps it to exactly 3.5; FrontDoorClosed(false) and
+                // hiding the inside happen only on this clamped step.
                 if (this.doors.frontDoor.position.y >= 3.5f)
                 {
                     this.frontYClamp = 3.5f;
                     this.frontClampPosition = this.doors.frontDoor.position;
                     this.frontClampPosition.y = this.frontYClamp;
                     this.doors.frontDoor.position = this.frontClampPosition;
-                    this.doors.hq(false);
+                    this.doors.FrontDoorClosed(false);
                     this.doors.inside.renderer.enabled = false;
                 }
                 return this.Yield(1, null);

@@ -28,7 +28,7 @@ namespace CompilerGenerated
                     break;
             }
             // The target -1 sits below the stop height -0.5, so the ease ends in finite frames.
-            if (this.lever.gate.transform.position.y > (0.5f * -1) && this.lever.hn())
+            if (this.lever.gate.transform.position.y > (0.5f * -1) && this.lever.Lever())
             {
                 if (!this.lever.audio.isPlaying && global::GameManager.instance.can_sfx())
                 {
@@ -45,8 +45,8 @@ namespace CompilerGenerated
                 this.lever.audio.Stop();
             }
             // Cleared only when the gate is fully down, so the raise routine can run again.
-            this.lever.hn(false);
-            this.lever.ho(true);
+            this.lever.Lever(false);
+            this.lever.TriggerOK(true);
             this.Yield(2, null);
             return false;
         }

@@ -30,7 +30,7 @@ namespace CompilerGenerated
             }
             // The target 21 sits above the stop height 20, so the ease reaches it in finite frames
             // instead of creeping toward it.
-            if (this.lever.gate.transform.position.y < 20 && !this.lever.hn())
+            if (this.lever.gate.transform.position.y < 20 && !this.lever.Lever())
             {
                 if (!this.lever.audio.isPlaying && global::GameManager.instance.can_sfx())
                 {
@@ -50,8 +50,8 @@ namespace CompilerGenerated
             }
             // Set only once the gate is up, so the lower routine will run only after a finished
             // raise.
-            this.lever.hn(true);
-            this.lever.ho(true);
+            this.lever.Lever(true);
+            this.lever.TriggerOK(true);
             this.Yield(2, null);
             return false;
         }

@@ -44,38 +44,38 @@ namespace CompilerGenerated
                     // it.
                     if (this.platform.transform.localPosition.x > (2.75f * -1))
                     {
-                        // The blend factor grows each step because hd() is raised below, so the
-                        // motion starts slow and speeds up; once deltaTime * hd() reaches 1, Lerp
-                        // clamps and the axis snaps to the target.
-                        this.firstXLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.x, (2.752f * -1), (global::UnityEngine.Time.deltaTime * this.platform.hd()));
+                        // The blend factor grows each step because SmoothTime() is raised below, so
+                        // the motion starts slow and speeds up; once deltaTime * SmoothTime()
+                        // reaches 1, Lerp clamps and the axis snaps to the target.
+                        this.firstXLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.x, (2.752f * -1), (global::UnityEngine.Time.deltaTime * this.platform.SmoothTime()));
                         this.firstPosition = this.platform.transform.localPosition;
                         this.firstPosition.x = this.firstXLerp;
                         this.platform.transform.localPosition = this.firstPosition;
-                        this.firstYLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.y, 30f, (global::UnityEngine.Time.deltaTime * this.platform.hd()));
+                        this.firstYLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.y, 30f, (global::UnityEngine.Time.deltaTime * this.platform.SmoothTime()));
                         this.firstYPosition = this.platform.transform.localPosition;
                         this.firstYPosition.y = this.firstYLerp;
                         this.platform.transform.localPosition = this.firstYPosition;
                         // Example: starting from 0.01 at deltaTime 0.02, the factor is 0.0002 on
                         // the first step and rises by 0.0004 per step.
-                        this.platform.hd(this.platform.hd() + global::UnityEngine.Time.deltaTime);
+                        this.platform.SmoothTime(this.platform.SmoothTime() + global::UnityEngine.Time.deltaTime);
                         return this.Yield(1, new global::UnityEngine.WaitForFixedUpdate());
                     }
                 }
                 else if (this.platform.transform.localPosition.x < (0.03f * -1))
                 {
-                    this.secondXLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.x, (0.029f * -1), (global::UnityEngine.Time.deltaTime * this.platform.hd()));
+                    this.secondXLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.x, (0.029f * -1), (global::UnityEngine.Time.deltaTime * this.platform.SmoothTime()));
                     this.secondPosition = this.platform.transform.localPosition;
                     this.secondPosition.x = this.secondXLerp;
                     this.platform.transform.localPosition = this.secondPosition;
-                    this.secondYLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.y, 32.572f, (global::UnityEngine.Time.deltaTime * this.platform.hd()));
+                    this.secondYLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.y, 32.572f, (global::UnityEngine.Time.deltaTime * this.platform.SmoothTime()));
                     this.secondYPosition = this.platform.transform.localPosition;
                     this.secondYPosition.y = this.secondYLerp;
                     this.platform.transform.localPosition = this.secondYPosition;
-                    this.platform.hd(this.platform.hd() + global::UnityEngine.Time.deltaTime);
+                    this.platform.SmoothTime(this.platform.SmoothTime() + global::UnityEngine.Time.deltaTime);
                     return this.Yield(2, new global::UnityEngine.WaitForFixedUpdate());
                 }
                 // Resetting the speed to 0.01 before the next leg makes each leg start slow again.
-                this.platform.hd(0.01f);
+                this.platform.SmoothTime(0.01f);
                 // With neither leg moving the loop just keeps swapping legs without yielding, so
                 // it never exits.
                 firstLeg = !firstLeg;

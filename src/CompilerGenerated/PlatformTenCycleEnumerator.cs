@@ -24,12 +24,12 @@ namespace CompilerGenerated
             {
                 // The speed is reset to 0.01 after each pause so every run starts slow.
                 case 2:
-                    this.platform.hj(0.01f);
+                    this.platform.SmoothTime(0.01f);
                     return this.MoveBack();
                 case 3:
                     return this.MoveBack();
                 case 4:
-                    this.platform.hj(0.01f);
+                    this.platform.SmoothTime(0.01f);
                     return this.MoveOut();
                 case 5:
                     return false;
@@ -39,18 +39,18 @@ namespace CompilerGenerated
         }
         
         /// <summary>
-        /// Eases z toward -22.1, just past the -22.09 test, so the run finishes; hj() grows each
-        /// step, so it speeds up.
+        /// Eases z toward -22.1, just past the -22.09 test, so the run finishes; SmoothTime() grows
+        /// each step, so it speeds up.
         /// </summary>
         private bool MoveOut()
         {
             if (this.platform.transform.localPosition.z > (22.09f * -1))
             {
-                this.firstZLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.z, (22.1f * -1), (global::UnityEngine.Time.deltaTime * this.platform.hj()));
+                this.firstZLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.z, (22.1f * -1), (global::UnityEngine.Time.deltaTime * this.platform.SmoothTime()));
                 this.firstPosition = this.platform.transform.localPosition;
                 this.firstPosition.z = this.firstZLerp;
                 this.platform.transform.localPosition = this.firstPosition;
-                this.platform.hj(this.platform.hj() + global::UnityEngine.Time.deltaTime);
+                this.platform.SmoothTime(this.platform.SmoothTime() + global::UnityEngine.Time.deltaTime);
                 return this.Yield(1, new global::UnityEngine.WaitForFixedUpdate());
             }
             return this.Yield(2, new global::UnityEngine.WaitForSeconds(3f));
@@ -62,11 +62,11 @@ namespace CompilerGenerated
             // approaching it.
             if (this.platform.transform.localPosition.z < 0)
             {
-                this.secondZLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.z, 0.01f, (global::UnityEngine.Time.deltaTime * this.platform.hj()));
+                this.secondZLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.z, 0.01f, (global::UnityEngine.Time.deltaTime * this.platform.SmoothTime()));
                 this.secondPosition = this.platform.transform.localPosition;
                 this.secondPosition.z = this.secondZLerp;
                 this.platform.transform.localPosition = this.secondPosition;
-                this.platform.hj(this.platform.hj() + global::UnityEngine.Time.deltaTime);
+                this.platform.SmoothTime(this.platform.SmoothTime() + global::UnityEngine.Time.deltaTime);
                 return this.Yield(3, new global::UnityEngine.WaitForFixedUpdate());
             }
             return this.Yield(4, new global::UnityEngine.WaitForSeconds(3f));

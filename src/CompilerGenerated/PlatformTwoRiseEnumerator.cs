@@ -43,35 +43,35 @@ namespace CompilerGenerated
                     // in finite time.
                     if (this.platform.transform.localPosition.x > (4.479f * -1))
                     {
-                        // hf() is raised each step, so the motion accelerates; once deltaTime *
-                        // hf() reaches 1, Lerp clamps and the axis jumps to the target.
-                        this.firstXLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.x, (4.48f * -1), (global::UnityEngine.Time.deltaTime * this.platform.hf()));
+                        // SmoothTime() is raised each step, so the motion accelerates; once deltaTime *
+                        // SmoothTime() reaches 1, Lerp clamps and the axis jumps to the target.
+                        this.firstXLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.x, (4.48f * -1), (global::UnityEngine.Time.deltaTime * this.platform.SmoothTime()));
                         this.firstPosition = this.platform.transform.localPosition;
                         this.firstPosition.x = this.firstXLerp;
                         this.platform.transform.localPosition = this.firstPosition;
-                        this.firstYLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.y, 22.17f, (global::UnityEngine.Time.deltaTime * this.platform.hf()));
+                        this.firstYLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.y, 22.17f, (global::UnityEngine.Time.deltaTime * this.platform.SmoothTime()));
                         this.firstYPosition = this.platform.transform.localPosition;
                         this.firstYPosition.y = this.firstYLerp;
                         this.platform.transform.localPosition = this.firstYPosition;
-                        this.platform.hf(this.platform.hf() + global::UnityEngine.Time.deltaTime);
+                        this.platform.SmoothTime(this.platform.SmoothTime() + global::UnityEngine.Time.deltaTime);
                         return this.Yield(1, new global::UnityEngine.WaitForFixedUpdate());
                     }
                 }
                 else if (this.platform.transform.localPosition.x < 0.339f)
                 {
-                    this.secondXLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.x, 0.34f, (global::UnityEngine.Time.deltaTime * this.platform.hf()));
+                    this.secondXLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.x, 0.34f, (global::UnityEngine.Time.deltaTime * this.platform.SmoothTime()));
                     this.secondPosition = this.platform.transform.localPosition;
                     this.secondPosition.x = this.secondXLerp;
                     this.platform.transform.localPosition = this.secondPosition;
-                    this.secondYLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.y, 26.99f, (global::UnityEngine.Time.deltaTime * this.platform.hf()));
+                    this.secondYLerp = global::UnityEngine.Mathf.Lerp(this.platform.transform.localPosition.y, 26.99f, (global::UnityEngine.Time.deltaTime * this.platform.SmoothTime()));
                     this.secondYPosition = this.platform.transform.localPosition;
                     this.secondYPosition.y = this.secondYLerp;
                     this.platform.transform.localPosition = this.secondYPosition;
-                    this.platform.hf(this.platform.hf() + global::UnityEngine.Time.deltaTime);
+                    this.platform.SmoothTime(this.platform.SmoothTime() + global::UnityEngine.Time.deltaTime);
                     return this.Yield(2, new global::UnityEngine.WaitForFixedUpdate());
                 }
                 // Resetting the speed to 0.01 before the next leg makes it start slow again.
-                this.platform.hf(0.01f);
+                this.platform.SmoothTime(0.01f);
                 // If neither leg has anything to move, this loop swaps legs without yielding and
                 // never returns.
                 firstLeg = !firstLeg;

@@ -32,12 +32,12 @@ namespace CompilerGenerated
 			{
 			case 2:
 				// Resets the lerp speed factor before each leg, so every leg starts slowly.
-				Platform.gt(0.01f);
+				Platform.SmoothTime(0.01f);
 				return MoveBack();
 			case 3:
 				return MoveBack();
 			case 4:
-				Platform.gt(0.01f);
+				Platform.SmoothTime(0.01f);
 				return MoveOut();
 			case 5:
 				return false;
@@ -53,11 +53,11 @@ namespace CompilerGenerated
 			{
 				// The lerp factor grows by deltaTime each step, so the platform speeds up through
 				// the leg; a factor of 1 or more snaps straight to the target.
-				LerpZUp = Mathf.Lerp(Platform.transform.localPosition.z, -10.012f, Time.deltaTime * Platform.gt());
+				LerpZUp = Mathf.Lerp(Platform.transform.localPosition.z, -10.012f, Time.deltaTime * Platform.SmoothTime());
 				LocalPositionUp = Platform.transform.localPosition;
 				LocalPositionUp.z = LerpZUp;
 				Platform.transform.localPosition = LocalPositionUp;
-				Platform.gt(Platform.gt() + Time.deltaTime);
+				Platform.SmoothTime(Platform.SmoothTime() + Time.deltaTime);
 				return Yield(1, new WaitForFixedUpdate());
 			}
 			return Yield(2, new WaitForSeconds(2f));
@@ -69,11 +69,11 @@ namespace CompilerGenerated
 			// steps.
 			if (Platform.transform.localPosition.z < 0f)
 			{
-				LerpZDown = Mathf.Lerp(Platform.transform.localPosition.z, 0.01f, Time.deltaTime * Platform.gt());
+				LerpZDown = Mathf.Lerp(Platform.transform.localPosition.z, 0.01f, Time.deltaTime * Platform.SmoothTime());
 				LocalPositionDown = Platform.transform.localPosition;
 				LocalPositionDown.z = LerpZDown;
 				Platform.transform.localPosition = LocalPositionDown;
-				Platform.gt(Platform.gt() + Time.deltaTime);
+				Platform.SmoothTime(Platform.SmoothTime() + Time.deltaTime);
 				return Yield(3, new WaitForFixedUpdate());
 			}
 			return Yield(4, new WaitForSeconds(2f));

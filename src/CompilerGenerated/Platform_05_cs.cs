@@ -48,12 +48,12 @@ namespace CompilerGenerated
 			{
 			case 2:
 				// Speed factor is reset before each leg so every leg eases in from a slow start.
-				Platform.gv(0.01f);
+				Platform.SmoothTime(0.01f);
 				return MoveBack();
 			case 3:
 				return MoveBack();
 			case 4:
-				Platform.gv(0.01f);
+				Platform.SmoothTime(0.01f);
 				return MoveOut();
 			case 5:
 				return false;
@@ -70,21 +70,21 @@ namespace CompilerGenerated
 			{
 				// Each axis lerps separately and is written back before the next reads
 				// localPosition, so all three use the same factor.
-				LerpX = Mathf.Lerp(Platform.transform.localPosition.x, 0.2507f, Time.deltaTime * Platform.gv());
+				LerpX = Mathf.Lerp(Platform.transform.localPosition.x, 0.2507f, Time.deltaTime * Platform.SmoothTime());
 				PositionX = Platform.transform.localPosition;
 				PositionX.x = LerpX;
 				Platform.transform.localPosition = PositionX;
-				LerpY = Mathf.Lerp(Platform.transform.localPosition.y, -0.3872718f, Time.deltaTime * Platform.gv());
+				LerpY = Mathf.Lerp(Platform.transform.localPosition.y, -0.3872718f, Time.deltaTime * Platform.SmoothTime());
 				PositionY = Platform.transform.localPosition;
 				PositionY.y = LerpY;
 				Platform.transform.localPosition = PositionY;
-				LerpZ = Mathf.Lerp(Platform.transform.localPosition.z, -0.03567886f, Time.deltaTime * Platform.gv());
+				LerpZ = Mathf.Lerp(Platform.transform.localPosition.z, -0.03567886f, Time.deltaTime * Platform.SmoothTime());
 				PositionZ = Platform.transform.localPosition;
 				PositionZ.z = LerpZ;
 				Platform.transform.localPosition = PositionZ;
 				// Increases the factor by deltaTime so the motion keeps speeding up until the end
 				// test passes.
-				Platform.gv(Platform.gv() + Time.deltaTime);
+				Platform.SmoothTime(Platform.SmoothTime() + Time.deltaTime);
 				return Yield(1, new WaitForFixedUpdate());
 			}
 			return Yield(2, new WaitForSeconds(1f));
@@ -96,19 +96,19 @@ namespace CompilerGenerated
 			// number of steps.
 			if (Platform.transform.localPosition.x > -36.34526f)
 			{
-				LerpXBack = Mathf.Lerp(Platform.transform.localPosition.x, -36.35f, Time.deltaTime * Platform.gv());
+				LerpXBack = Mathf.Lerp(Platform.transform.localPosition.x, -36.35f, Time.deltaTime * Platform.SmoothTime());
 				PositionXBack = Platform.transform.localPosition;
 				PositionXBack.x = LerpXBack;
 				Platform.transform.localPosition = PositionXBack;
-				LerpYBack = Mathf.Lerp(Platform.transform.localPosition.y, -0.09040442f, Time.deltaTime * Platform.gv());
+				LerpYBack = Mathf.Lerp(Platform.transform.localPosition.y, -0.09040442f, Time.deltaTime * Platform.SmoothTime());
 				PositionYBack = Platform.transform.localPosition;
 				PositionYBack.y = LerpYBack;
 				Platform.transform.localPosition = PositionYBack;
-				LerpZBack = Mathf.Lerp(Platform.transform.localPosition.z, -10.0137f, Time.deltaTime * Platform.gv());
+				LerpZBack = Mathf.Lerp(Platform.transform.localPosition.z, -10.0137f, Time.deltaTime * Platform.SmoothTime());
 				PositionZBack = Platform.transform.localPosition;
 				PositionZBack.z = LerpZBack;
 				Platform.transform.localPosition = PositionZBack;
-				Platform.gv(Platform.gv() + Time.deltaTime);
+				Platform.SmoothTime(Platform.SmoothTime() + Time.deltaTime);
 				return Yield(3, new WaitForFixedUpdate());
 			}
 			return Yield(4, new WaitForSeconds(1f));

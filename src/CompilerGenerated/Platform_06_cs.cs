@@ -31,12 +31,12 @@ namespace CompilerGenerated
 			{
 			case 2:
 				// Resets the speed factor before each leg so the motion starts slowly again.
-				Platform.gx(0.01f);
+				Platform.SmoothTime(0.01f);
 				return MoveBack();
 			case 3:
 				return MoveBack();
 			case 4:
-				Platform.gx(0.01f);
+				Platform.SmoothTime(0.01f);
 				return MoveOut();
 			case 5:
 				return false;
@@ -52,11 +52,11 @@ namespace CompilerGenerated
 			{
 				// The factor rises by deltaTime each step; once it reaches 1 the lerp lands
 				// straight on the target.
-				LerpZUp = Mathf.Lerp(Platform.transform.localPosition.z, -9.993f, Time.deltaTime * Platform.gx());
+				LerpZUp = Mathf.Lerp(Platform.transform.localPosition.z, -9.993f, Time.deltaTime * Platform.SmoothTime());
 				PositionUp = Platform.transform.localPosition;
 				PositionUp.z = LerpZUp;
 				Platform.transform.localPosition = PositionUp;
-				Platform.gx(Platform.gx() + Time.deltaTime);
+				Platform.SmoothTime(Platform.SmoothTime() + Time.deltaTime);
 				return Yield(1, new WaitForFixedUpdate());
 			}
 			return Yield(2, new WaitForSeconds(2f));
@@ -67,11 +67,11 @@ namespace CompilerGenerated
 			// The -0.0048 target sits past this stop point, so the return leg is sure to end.
 			if (Platform.transform.localPosition.z < -0.004976273f)
 			{
-				LerpZDown = Mathf.Lerp(Platform.transform.localPosition.z, -0.0048f, Time.deltaTime * Platform.gx());
+				LerpZDown = Mathf.Lerp(Platform.transform.localPosition.z, -0.0048f, Time.deltaTime * Platform.SmoothTime());
 				PositionDown = Platform.transform.localPosition;
 				PositionDown.z = LerpZDown;
 				Platform.transform.localPosition = PositionDown;
-				Platform.gx(Platform.gx() + Time.deltaTime);
+				Platform.SmoothTime(Platform.SmoothTime() + Time.deltaTime);
 				return Yield(3, new WaitForFixedUpdate());
 			}
 			return Yield(4, new WaitForSeconds(2f));

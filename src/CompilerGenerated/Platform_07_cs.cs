@@ -31,12 +31,12 @@ namespace CompilerGenerated
 			{
 			case 2:
 				// Resets the speed factor before each leg so every leg starts slowly.
-				Platform.gz(0.01f);
+				Platform.SmoothTime(0.01f);
 				return MoveBack();
 			case 3:
 				return MoveBack();
 			case 4:
-				Platform.gz(0.01f);
+				Platform.SmoothTime(0.01f);
 				return MoveOut();
 			case 5:
 				return false;
@@ -52,11 +52,11 @@ namespace CompilerGenerated
 			{
 				// The growing factor makes the platform speed up; at 1 or more it snaps to the
 				// target.
-				LerpZUp = Mathf.Lerp(Platform.transform.localPosition.z, -0.1039f, Time.deltaTime * Platform.gz());
+				LerpZUp = Mathf.Lerp(Platform.transform.localPosition.z, -0.1039f, Time.deltaTime * Platform.SmoothTime());
 				PositionUp = Platform.transform.localPosition;
 				PositionUp.z = LerpZUp;
 				Platform.transform.localPosition = PositionUp;
-				Platform.gz(Platform.gz() + Time.deltaTime);
+				Platform.SmoothTime(Platform.SmoothTime() + Time.deltaTime);
 				return Yield(1, new WaitForFixedUpdate());
 			}
 			return Yield(2, new WaitForSeconds(2f));
@@ -67,11 +67,11 @@ namespace CompilerGenerated
 			// The 19.95 target lies past this stop point, so the return leg ends.
 			if (Platform.transform.localPosition.z < 19.94774f)
 			{
-				LerpZDown = Mathf.Lerp(Platform.transform.localPosition.z, 19.95f, Time.deltaTime * Platform.gz());
+				LerpZDown = Mathf.Lerp(Platform.transform.localPosition.z, 19.95f, Time.deltaTime * Platform.SmoothTime());
 				PositionDown = Platform.transform.localPosition;
 				PositionDown.z = LerpZDown;
 				Platform.transform.localPosition = PositionDown;
-				Platform.gz(Platform.gz() + Time.deltaTime);
+				Platform.SmoothTime(Platform.SmoothTime() + Time.deltaTime);
 				return Yield(3, new WaitForFixedUpdate());
 			}
 			return Yield(4, new WaitForSeconds(2f));

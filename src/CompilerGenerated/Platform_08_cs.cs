@@ -31,12 +31,12 @@ namespace CompilerGenerated
 			{
 			case 2:
 				// Resets the speed factor before each leg so the motion eases in again.
-				Platform.hb(0.01f);
+				Platform.SmoothTime(0.01f);
 				return MoveBack();
 			case 3:
 				return MoveBack();
 			case 4:
-				Platform.hb(0.01f);
+				Platform.SmoothTime(0.01f);
 				return MoveOut();
 			case 5:
 				return false;
@@ -52,11 +52,11 @@ namespace CompilerGenerated
 			{
 				// The factor grows by deltaTime per step, speeding up the move; at 1 it lands on
 				// the target.
-				LerpZUp = Mathf.Lerp(Platform.transform.localPosition.z, -10.091f, Time.deltaTime * Platform.hb());
+				LerpZUp = Mathf.Lerp(Platform.transform.localPosition.z, -10.091f, Time.deltaTime * Platform.SmoothTime());
 				PositionUp = Platform.transform.localPosition;
 				PositionUp.z = LerpZUp;
 				Platform.transform.localPosition = PositionUp;
-				Platform.hb(Platform.hb() + Time.deltaTime);
+				Platform.SmoothTime(Platform.SmoothTime() + Time.deltaTime);
 				return Yield(1, new WaitForFixedUpdate());
 			}
 			return Yield(2, new WaitForSeconds(2f));
@@ -67,11 +67,11 @@ namespace CompilerGenerated
 			// The -0.0645 target lies beyond this stop point, so the return leg finishes.
 			if (Platform.transform.localPosition.z < -0.0647428f)
 			{
-				LerpZDown = Mathf.Lerp(Platform.transform.localPosition.z, -0.0645f, Time.deltaTime * Platform.hb());
+				LerpZDown = Mathf.Lerp(Platform.transform.localPosition.z, -0.0645f, Time.deltaTime * Platform.SmoothTime());
 				PositionDown = Platform.transform.localPosition;
 				PositionDown.z = LerpZDown;
 				Platform.transform.localPosition = PositionDown;
-				Platform.hb(Platform.hb() + Time.deltaTime);
+				Platform.SmoothTime(Platform.SmoothTime() + Time.deltaTime);
 				return Yield(3, new WaitForFixedUpdate());
 			}
 			return Yield(4, new WaitForSeconds(2f));
