@@ -428,7 +428,7 @@ public partial class Car : MonoBehaviour {
         // The name of the last trigger debounces repeat hits from the same collider. It is cleared
         // 0.5 s later.
         if (GameManager.last_trig != collision.collider.name) {
-            GameManager.last_trig = collision.collider.name as string;
+            GameManager.last_trig = collision.collider.name;
             // Bubbles must be taken in order. A bubble counts only when its root object's name
             // equals the current collected count as text.
             if (collision.collider.name.IndexOf("sphere_bubble") > -1) {
@@ -439,7 +439,7 @@ public partial class Car : MonoBehaviour {
                     this.nextBubble.text = this.count_1to41.ToString().PadLeft(2, '0');
                     Instantiate(this.teleport_particle, collision.collider.transform.position, this.transform.rotation);
                     // The whole bubble root is removed, not just the collider.
-                    Destroy(collision.collider.transform.root.gameObject as Object);
+                    Destroy(collision.collider.transform.root.gameObject);
                     GameManager.bubbleScore += 100;
                     GameManager.bubbleCount ++;
                 }
@@ -448,7 +448,7 @@ public partial class Car : MonoBehaviour {
                 Instantiate(this.yellow_particles, this.transform.position, this.transform.rotation);
                 GameManager.bonScore += 5000;
                 GameManager.bon5000 ++;
-                Destroy(collision.collider.gameObject as Object);
+                Destroy(collision.collider.gameObject);
             }
             if (collision.collider.name.IndexOf("bonus") > -1) {
                 // Name checks run in order, and the first match in the chain wins.
@@ -488,7 +488,7 @@ public partial class Car : MonoBehaviour {
                 if (GameManager.instance.can_sfx()) {
                     this.audioBonus.audio.Play();
                 }
-                Destroy(collision.collider.gameObject as Object);
+                Destroy(collision.collider.gameObject);
             }
         }
         yield return new WaitForSeconds(0.5f);

@@ -147,7 +147,7 @@ public partial class Car : MonoBehaviour {
 		superspinout = GameObject.Find("superspinout");
 		trickmaster = GameObject.Find("trickmaster");
 		collectedError = GameObject.Find("collectedError");
-		rev_mirror = ((Component)transform.FindChild("Mirror")).gameObject;
+		rev_mirror = transform.FindChild("Mirror").gameObject;
 		// HUD objects are looked up only for the active mode, so the other mode's fields stay null
 		// and must be used only under the same mode check.
 		if (GameManager.gameMode == "1to21")
@@ -209,7 +209,7 @@ public partial class Car : MonoBehaviour {
 	/// </summary>
 	public IEnumerator playHangtime(object clip) {
 		//Bonus Points (Hang Time)
-		AudioSource aud_source = (AudioSource)transform.FindChild("Audio_Hangtime").GetComponent<AudioSource>();
+		AudioSource aud_source = transform.FindChild("Audio_Hangtime").GetComponent<AudioSource>();
 		aud_source.clip = (AudioClip)clip;
 		aud_source.loop = false;
 		aud_source.Play();
@@ -339,19 +339,19 @@ public partial class Car : MonoBehaviour {
 	/// Hides after 2 seconds; with overlapping calls, the first to finish hides the text.
 	/// </summary>
 	public IEnumerator showCollectedError () {
-	    ((Component)collectedError.guiText).gameObject.active = true;
+	    collectedError.guiText.gameObject.active = true;
 		collectedError.guiText.enabled = true;
 	    yield return new WaitForSeconds(2);
 	    collectedError.guiText.enabled = false;
-	    ((Component)collectedError.guiText).gameObject.active = false;
+	    collectedError.guiText.gameObject.active = false;
 	}
 	
 	public IEnumerator showSuperSpin() {
-	    ((Component)superspinout.guiTexture).gameObject.active = true;
+	    superspinout.guiTexture.gameObject.active = true;
 		superspinout.guiTexture.enabled = true;
 	    yield return new WaitForSeconds(2);
 	    superspinout.guiTexture.enabled = false;
-	    ((Component)superspinout.guiTexture).gameObject.active = false;
+	    superspinout.guiTexture.gameObject.active = false;
 	}
 	
 	//Collision...
@@ -379,7 +379,7 @@ public partial class Car : MonoBehaviour {
 				else
 				if (collision.name.IndexOf("full") > -1) 
 				{
-			        Destroy(((Component)collision).gameObject);
+			        Destroy(collision.gameObject);
 			        // Bubble 14 scores 30; every other bubble scores 1.
 			        if (count_1to41 == 14)
 						GameManager.CollectScore(null, 30);
@@ -396,16 +396,16 @@ public partial class Car : MonoBehaviour {
 						nextBubble.text = count_1to41.ToString();
 	  				else
 		 				nextBubble.text = count_1to41.ToString().PadLeft(2, "0"[0]);
-					((Component)collision).transform.position = GameObject.Find("SpawnPoint").transform.position;
+					collision.transform.position = GameObject.Find("SpawnPoint").transform.position;
 				}
 			};
 			if (GameManager.gameMode == "Trick") 
 			{
 				//Collect
-				((AudioSource)transform.FindChild("Voice").GetComponent<AudioSource>()).clip = (AudioClip)Resources.Load("audio/collect");
-				((AudioSource)transform.FindChild("Voice").GetComponent<AudioSource>()).Play();
+				transform.FindChild("Voice").GetComponent<AudioSource>().clip = (AudioClip)Resources.Load("audio/collect");
+				transform.FindChild("Voice").GetComponent<AudioSource>().Play();
 				//
-		        Destroy(((Component)collision).gameObject);
+		        Destroy(collision.gameObject);
 				GameManager.CollectScore(null, 3);
 			}
 		};
@@ -414,7 +414,7 @@ public partial class Car : MonoBehaviour {
 		{
         	// In "1to21" mode, a bonus_3x trigger's root object is destroyed after the bonus
         	// handling above.
-        	Component.Destroy(((Component)collision).transform.root.gameObject);
+        	Component.Destroy(collision.transform.root.gameObject);
 		}
 		if ((collision.name.IndexOf("Bump") > -1) || (collision.name.IndexOf("Speed_Strip") > -1)) 
 		{
@@ -427,8 +427,8 @@ public partial class Car : MonoBehaviour {
 			if (collision.name.IndexOf("speed") > -1) 
 			{
 				//Set the Speed Audio...
-				((AudioSource)transform.FindChild("Audio_Engine").GetComponent<AudioSource>()).Stop();
-				((AudioSource)transform.FindChild("Audio_Superspin").GetComponent<AudioSource>()).Play();
+				transform.FindChild("Audio_Engine").GetComponent<AudioSource>().Stop();
+				transform.FindChild("Audio_Superspin").GetComponent<AudioSource>().Play();
 				 // The boost applies only below highSpeed: velocity times 5 and motor +10, then
 				 // -10 after 3 seconds.
 				 bool boosted = rigidbody.velocity.magnitude < highSpeed;
@@ -444,14 +444,14 @@ public partial class Car : MonoBehaviour {
 				//Back to normal
 				
 
-				((AudioSource)transform.FindChild("Audio_Superspin").GetComponent<AudioSource>()).Stop();
-				((AudioSource)transform.FindChild("Audio_Engine").GetComponent<AudioSource>()).Play();
+				transform.FindChild("Audio_Superspin").GetComponent<AudioSource>().Stop();
+				transform.FindChild("Audio_Engine").GetComponent<AudioSource>().Play();
 			}
 			else if (collision.name.IndexOf("badge_spin") > -1) 
 			{
 				//Set the Badge_Spin Audio...
-				((AudioSource)transform.FindChild("Audio_Hangtime").GetComponent<AudioSource>()).clip = (AudioClip)Resources.Load("audio/supercollect");
-				((AudioSource)transform.FindChild("Audio_Hangtime").GetComponent<AudioSource>()).Play();
+				transform.FindChild("Audio_Hangtime").GetComponent<AudioSource>().clip = (AudioClip)Resources.Load("audio/supercollect");
+				transform.FindChild("Audio_Hangtime").GetComponent<AudioSource>().Play();
 
 				// The pickup's particles keep emitting for 10 seconds before they are switched
 				// off.
@@ -465,21 +465,21 @@ public partial class Car : MonoBehaviour {
 			}
 			else if (collision.name.IndexOf("star") > -1) 
 			{
-				((AudioSource)transform.FindChild("Audio_Hangtime").GetComponent<AudioSource>()).clip = (AudioClip)Resources.Load("audio/supercollect");
-				((AudioSource)transform.FindChild("Audio_Hangtime").GetComponent<AudioSource>()).Play();
+				transform.FindChild("Audio_Hangtime").GetComponent<AudioSource>().clip = (AudioClip)Resources.Load("audio/supercollect");
+				transform.FindChild("Audio_Hangtime").GetComponent<AudioSource>().Play();
 				yield return new WaitForSeconds(0.2f);
-			    Destroy(((Component)collision).transform.root.gameObject);
+			    Destroy(collision.transform.root.gameObject);
 				// Invulnerable for 6 seconds, starting 0.2 seconds after pickup.
 				GameManager.opt_invulnerable = true;
-			    Destroy(((Component)collision).gameObject);
-				((Component)collision).transform.position = GameObject.Find("SpawnPoint").transform.position;
+			    Destroy(collision.gameObject);
+				collision.transform.position = GameObject.Find("SpawnPoint").transform.position;
 				yield return new WaitForSeconds(6);
 				GameManager.opt_invulnerable = false;
 			}
 			else if (collision.name.IndexOf("reset") > -1) 
 			{
 				//Reset...
-				((Component)this).rigidbody.Sleep();
+				rigidbody.Sleep();
 				// The body is asleep while it is moved to SpawnPoint and its inputs and velocities
 				// are zeroed; it wakes 1 second later.
 				transform.position = GameObject.Find("SpawnPoint").transform.position;
@@ -494,7 +494,7 @@ public partial class Car : MonoBehaviour {
 				// An angle of 0 gives the identity rotation whatever the axis.
 				transform.rotation = Quaternion.AngleAxis(0, new Vector3 (0, 0, 0));
 			    yield return new WaitForSeconds(1);
-				((Component)this).rigidbody.WakeUp();
+				rigidbody.WakeUp();
 			}
 			else if (collision.name.IndexOf("3xRed") > -1) 
 			{

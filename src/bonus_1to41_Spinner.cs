@@ -13,8 +13,8 @@ public class bonus_1to41_Spinner : MonoBehaviour {
 	public IEnumerator spinme () {
 		// Turns both children half a degree per frame, so the spin speed depends on frame rate.
 		while (true) {
-			((Component)transform.Find("sign")).transform.Rotate(Vector3.right * 1 / 2);
-			((Component)transform.Find("1to41")).transform.Rotate(Vector3.right * 1 / 2);
+			transform.Find("sign").transform.Rotate(Vector3.right * 1 / 2);
+			transform.Find("1to41").transform.Rotate(Vector3.right * 1 / 2);
 			yield return null;
 		}
 	}

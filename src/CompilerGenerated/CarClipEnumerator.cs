@@ -34,27 +34,27 @@ namespace CompilerGenerated
                     // music volume is left unchanged.
                     if (!GameManager.instance.can_sfx())
                     {
-                        Yield(2, (object)null);
+                        Yield(2, null);
                         return result;
                     }
 
-                    ((Component)Owner.audio_hangtime).audio.clip = (AudioClip)RuntimeServices.Coerce(Clip, typeof(AudioClip));
+                    Owner.audio_hangtime.audio.clip = (AudioClip)RuntimeServices.Coerce(Clip, typeof(AudioClip));
                     // Music is ducked to 0.22 before playback so the effect stands out.
                     GameManager.instance.music_volume(0.22f);
-                    ((Component)Owner.audio_hangtime).audio.Play();
+                    Owner.audio_hangtime.audio.Play();
                     break;
             }
 
             // Checked every frame from state 1 until playback ends.
-            if (((Component)Owner.audio_hangtime).audio.isPlaying)
+            if (Owner.audio_hangtime.audio.isPlaying)
             {
-                result = Yield(1, (object)null);
+                result = Yield(1, null);
                 return result;
             }
 
             // Restores music to 0.65 whether or not it was at that level before the clip started.
             GameManager.instance.music_volume(0.65f);
-            Yield(2, (object)null);
+            Yield(2, null);
             return result;
         }
     }

@@ -224,7 +224,7 @@ namespace CompilerGenerated
 
                     // The particle appears at this object's position, which can differ from the
                     // root that was just moved.
-                    global::UnityEngine.Object.Instantiate((global::UnityEngine.Object)Owner.teleport_particle, Owner.transform.position, Quaternion.identity);
+                    global::UnityEngine.Object.Instantiate(Owner.teleport_particle, Owner.transform.position, Quaternion.identity);
                     // This branch repeats on every frame while GameManager.teleporting remains
                     // true.
                     GameManager.teleportingCam = true;
@@ -232,7 +232,7 @@ namespace CompilerGenerated
             }
 
             // Always yields null, so the loop runs again next frame.
-            return Yield(1, (object)null);
+            return Yield(1, null);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace CompilerGenerated
                 default:
                     // Polls once per frame: the null yield returns to state 1, which falls back
                     // into this check.
-                    if (((Component)Owner).audio.isPlaying)
+                    if (Owner.audio.isPlaying)
                     {
                         result = Yield(1, (global::UnityEngine.WaitForSeconds)null);
                         break;
@@ -39,7 +39,7 @@ namespace CompilerGenerated
                     break;
                 case 2:
                     Owner.countdown = 1;
-                    ((Component)Owner.demo).gameObject.active = true;
+                    Owner.demo.gameObject.active = true;
                     Yield(3, (global::UnityEngine.WaitForSeconds)null);
                     break;
                 case 3:
@@ -72,7 +72,7 @@ namespace CompilerGenerated
                     // Scaled by deltaTime, so the spin is 75 degrees per second at any frame rate,
                     // e.g. 1.25 degrees per frame at 60 fps.
                     Owner.transform.Rotate(Vector3.up * global::UnityEngine.Time.deltaTime * 75f);
-                    result = Yield(1, (object)null);
+                    result = Yield(1, null);
                     break;
                 case 2:
                     break;
