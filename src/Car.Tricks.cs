@@ -14,9 +14,9 @@ public partial class Car : MonoBehaviour {
 			{
 				if (GameManager.can_start == true)
 				{
-					// All wheels off the ground and not locked counts as airborne. This flag
+					// The wheels' shared wheeloff flag, with no lock, counts as airborne. This flag
 					// drives the spin scoring and the hang-time timer.
-					if (Wheel.wheeloff == true && Wheel.wheeloff == true && Wheel.wheeloff == true && Wheel.wheeloff == true && this.flyLocked == false)
+					if (Wheel.wheeloff == true && this.flyLocked == false)
 					{
 						this.offGround = true;
 					}
@@ -92,7 +92,7 @@ public partial class Car : MonoBehaviour {
 						// when not airborne.
 						if (Input.GetButton("brake"))
 						{
-							if (Wheel.wheeloff == false || Wheel.wheeloff == false || Wheel.wheeloff == false || Wheel.wheeloff == false)
+							if (Wheel.wheeloff == false)
 							{
 								// The lerp factor scales with frame time. At 0.02 s, velocity
 								// loses 10% per pass, shrinking geometrically without ever
@@ -209,13 +209,12 @@ public partial class Car : MonoBehaviour {
 					{
 						// For car_choice 1, particles travel backwards at half the torque along
 						// local z. Torque 42 gives -21.
-						var invertX = this.motorTorque / 2 * -1;
+						var exhaustZ = this.motorTorque / 2 * -1;
 						var exhaustr = this.exhaust_r.localVelocity;
-						exhaustr.z = invertX;
+						exhaustr.z = exhaustZ;
 						this.exhaust_r.localVelocity = exhaustr;
-						var invertX2 = invertX;
 						var exhaustl = this.exhaust_l.localVelocity;
-						exhaustl.z = invertX2;
+						exhaustl.z = exhaustZ;
 						this.exhaust_l.localVelocity = exhaustl;
 					}
 				}
@@ -275,27 +274,24 @@ public partial class Car : MonoBehaviour {
 			// fades out at 1 alpha/s, about 0.5 s.
 			while (this.spinHelped.color.a < 0.5f )
 			{
-				var brend = this.spinHelped.color.a + Time.deltaTime * 4;
 				var color1 = this.spinHelped.color;
-				color1.a = brend;
+				color1.a += Time.deltaTime * 4;
 				this.spinHelped.color = color1;
 				yield return null;
 			}
 			yield return new WaitForSeconds(0.3f);
 			while (this.spinHelped.color.a > 0f )
 			{
-				var brend1 = this.spinHelped.color.a - Time.deltaTime;
 				var color2 = this.spinHelped.color;
-				color2.a = brend1;
+				color2.a -= Time.deltaTime;
 				this.spinHelped.color = color2;
 				yield return null;
 			}
 			// Alpha can step below zero on the last fade pass, so it is pinned back to 0 after
 			// hiding.
 			this.spinHelped.enabled = false;
-			var alpha = 0f;
 			var color3 = this.spinHelped.color;
-			color3.a = alpha;
+			color3.a = 0;
 			this.spinHelped.color = color3;
 		}
 		else if (object.Equals(trick, 2))
@@ -306,25 +302,22 @@ public partial class Car : MonoBehaviour {
 			this.hangTimeHelped.enabled = true;
 			while (this.hangTimeHelped.color.a < 0.5f )
 			{
-				var brend2 = this.hangTimeHelped.color.a + Time.deltaTime * 4;
 				var color5 = this.hangTimeHelped.color;
-				color5.a = brend2;
+				color5.a += Time.deltaTime * 4;
 				this.hangTimeHelped.color = color5;
 				yield return null;
 			}
 			yield return new WaitForSeconds(0.3f);
 			while (this.hangTimeHelped.color.a > 0f )
 			{
-				var brend3 = this.hangTimeHelped.color.a - Time.deltaTime;
 				var color6 = this.hangTimeHelped.color;
-				color6.a = brend3;
+				color6.a -= Time.deltaTime;
 				this.hangTimeHelped.color = color6;
 				yield return null;
 			}
 			this.hangTimeHelped.enabled = false;
-			var alpha1 = 0f;
 			var color7 = this.hangTimeHelped.color;
-			color7.a = alpha1;
+			color7.a = 0;
 			this.hangTimeHelped.color = color7;
 		}
 		else if (object.Equals(trick, 3))
@@ -335,25 +328,22 @@ public partial class Car : MonoBehaviour {
 			this.hangTimeAHelped.enabled = true;
 			while (this.hangTimeAHelped.color.a < 0.5f )
 			{
-				var brend4 = this.hangTimeAHelped.color.a + Time.deltaTime * 4;
 				var color9 = this.hangTimeAHelped.color;
-				color9.a = brend4;
+				color9.a += Time.deltaTime * 4;
 				this.hangTimeAHelped.color = color9;
 				yield return null;
 			}
 			yield return new WaitForSeconds(0.3f);
 			while (this.hangTimeAHelped.color.a > 0f )
 			{
-				var brend5 = this.hangTimeAHelped.color.a - Time.deltaTime;
 				var color10 = this.hangTimeAHelped.color;
-				color10.a = brend5;
+				color10.a -= Time.deltaTime;
 				this.hangTimeAHelped.color = color10;
 				yield return null;
 			}
 			this.hangTimeAHelped.enabled = false;
-			var alpha2 = 0f;
 			var color11 = this.hangTimeAHelped.color;
-			color11.a = alpha2;
+			color11.a = 0;
 			this.hangTimeAHelped.color = color11;
 		}
 		else if (object.Equals(trick, 4))
@@ -364,25 +354,22 @@ public partial class Car : MonoBehaviour {
 			this.hangTimeIHelped.enabled = true;
 			while (this.hangTimeIHelped.color.a < 0.5f )
 			{
-				var brend6 = this.hangTimeIHelped.color.a + Time.deltaTime * 4;
 				var color13 = this.hangTimeIHelped.color;
-				color13.a = brend6;
+				color13.a += Time.deltaTime * 4;
 				this.hangTimeIHelped.color = color13;
 				yield return null;
 			}
 			yield return new WaitForSeconds(0.3f);
 			while (this.hangTimeIHelped.color.a > 0f )
 			{
-				var brend7 = this.hangTimeIHelped.color.a - Time.deltaTime;
 				var color14 = this.hangTimeIHelped.color;
-				color14.a = brend7;
+				color14.a -= Time.deltaTime;
 				this.hangTimeIHelped.color = color14;
 				yield return null;
 			}
 			this.hangTimeIHelped.enabled = false;
-			var alpha3 = 0f;
 			var color15 = this.hangTimeIHelped.color;
-			color15.a = alpha3;
+			color15.a = 0;
 			this.hangTimeIHelped.color = color15;
 		}
 	}

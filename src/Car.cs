@@ -457,9 +457,8 @@ public partial class Car : MonoBehaviour {
 				// off.
 				yield return new WaitForSeconds(10);
 				ParticleEmitter[] emitters = collision.transform.gameObject.GetComponentsInChildren<ParticleEmitter>();
-				foreach (ParticleEmitter emLoopVariable in emitters) 
+				foreach (ParticleEmitter emitter in emitters) 
 				{
-					ParticleEmitter emitter = emLoopVariable;
 					emitter.emit = false;
 				}
 			}

@@ -64,7 +64,7 @@ public partial class CarTrike : MonoBehaviour
    // Jump needs the vehicle grounded and past the nextJump cooldown. Setting nextJump to fixedTime
    // + 1 allows at most one jump per second, and GameManager.jumping blocks repeats until something
    // else clears it.
-   if (Input.GetButton("jump") && !GameManager.jumping && Input.GetButton("jump") && Time.fixedTime > nextJump && !offGround)
+   if (Input.GetButton("jump") && !GameManager.jumping && Time.fixedTime > nextJump && !offGround)
    {
     if (!GameManager.superjumpEnabled)
     {
@@ -77,19 +77,18 @@ public partial class CarTrike : MonoBehaviour
     nextJump = Time.fixedTime + 1f;
     GameManager.jumping = true;
    }
-   if (Input.GetButtonDown("reset") && !GameManager.resetting && Input.GetButtonDown("reset") && Time.fixedTime > nextReset && !offGround)
+   if (Input.GetButtonDown("reset") && !GameManager.resetting && Time.fixedTime > nextReset && !offGround)
    {
     // The vehicle is lifted 0.65 and nudged 0.5 forward in world space, then its roll is zeroed
     // while pitch and yaw are kept. Reset shares the one-second cooldown pattern through nextReset.
     transform.position = transform.position + new Vector3(0, 0.65f, 0.5f);
-    int ResetRoll = 0;
     Vector3 ResetEuler = transform.eulerAngles;
-    ResetEuler.z = ResetRoll;
+    ResetEuler.z = 0;
     transform.eulerAngles = ResetEuler;
     nextReset = Time.fixedTime + 1f;
     GameManager.resetting = true;
    }
-   if (Input.GetButtonDown("mirror") && !GameManager.mirroring && GameManager.mirrorEnabled && Input.GetButtonDown("mirror") && Time.fixedTime > nextMirror)
+   if (Input.GetButtonDown("mirror") && !GameManager.mirroring && GameManager.mirrorEnabled && Time.fixedTime > nextMirror)
    {
     // Mirror keeps only the yaw, turned by 180 degrees, and zeroes pitch and roll. For example, a
     // yaw of 30 becomes 210.
@@ -115,88 +114,61 @@ public partial class CarTrike : MonoBehaviour
     int EnvChoice = GameManager.env_choice;
     if (EnvChoice == 1)
     {
-     transform.root.position = new Vector3(22.75653f * -1, 33.09817f, 20.30738f);
+     transform.root.position = new Vector3(-22.75653f, 33.09817f, 20.30738f);
     }
     else
     if (EnvChoice == 2)
     {
      transform.root.position = new Vector3(37.47677f, 13.43068f, 11.34951f);
-     float TeleportYaw1 = 261.0852f;
-     Quaternion TeleportRotation1 = transform.root.rotation;
-     TeleportRotation1 = Quaternion.Euler(TeleportRotation1.eulerAngles.x, TeleportYaw1, TeleportRotation1.eulerAngles.z);
-     transform.root.rotation = TeleportRotation1;
+     transform.root.rotation = Quaternion.Euler(transform.root.rotation.eulerAngles.x, 261.0852f, transform.root.rotation.eulerAngles.z);
     }
     else
     if (EnvChoice == 3)
     {
-     transform.root.position = new Vector3(0.9911242f * -1, 13.64527f, 28.97608f * -1);
-     float TeleportYaw2 = 45.42066f;
-     Quaternion TeleportRotation2 = transform.root.rotation;
-     TeleportRotation2 = Quaternion.Euler(TeleportRotation2.eulerAngles.x, TeleportYaw2, TeleportRotation2.eulerAngles.z);
-     transform.root.rotation = TeleportRotation2;
+     transform.root.position = new Vector3(-0.9911242f, 13.64527f, -28.97608f);
+     transform.root.rotation = Quaternion.Euler(transform.root.rotation.eulerAngles.x, 45.42066f, transform.root.rotation.eulerAngles.z);
     }
     else
     if (EnvChoice == 4)
     {
      transform.root.position = new Vector3(7.778069f, 8.30661f, 32.73332f);
-     float TeleportYaw3 = 185.6572f;
-     Quaternion TeleportRotation3 = transform.root.rotation;
-     TeleportRotation3 = Quaternion.Euler(TeleportRotation3.eulerAngles.x, TeleportYaw3, TeleportRotation3.eulerAngles.z);
-     transform.root.rotation = TeleportRotation3;
+     transform.root.rotation = Quaternion.Euler(transform.root.rotation.eulerAngles.x, 185.6572f, transform.root.rotation.eulerAngles.z);
     }
     else
     if (EnvChoice == 5)
     {
-     transform.root.position = new Vector3(2.88f * -1, 61, 1.564f * -1);
-     float TeleportYaw4 = 261.0852f;
-     Quaternion TeleportRotation4 = transform.root.rotation;
-     TeleportRotation4 = Quaternion.Euler(TeleportRotation4.eulerAngles.x, TeleportYaw4, TeleportRotation4.eulerAngles.z);
-     transform.root.rotation = TeleportRotation4;
+     transform.root.position = new Vector3(-2.88f, 61, -1.564f);
+     transform.root.rotation = Quaternion.Euler(transform.root.rotation.eulerAngles.x, 261.0852f, transform.root.rotation.eulerAngles.z);
     }
     else
     if (EnvChoice == 6)
     {
-     transform.root.position = new Vector3(53.171f * -1, 96.474f, 23.525f);
-     float TeleportYaw5 = 45.42066f;
-     Quaternion TeleportRotation5 = transform.root.rotation;
-     TeleportRotation5 = Quaternion.Euler(TeleportRotation5.eulerAngles.x, TeleportYaw5, TeleportRotation5.eulerAngles.z);
-     transform.root.rotation = TeleportRotation5;
+     transform.root.position = new Vector3(-53.171f, 96.474f, 23.525f);
+     transform.root.rotation = Quaternion.Euler(transform.root.rotation.eulerAngles.x, 45.42066f, transform.root.rotation.eulerAngles.z);
     }
     else
     if (EnvChoice == 7)
     {
      transform.root.position = new Vector3(-51, 86.152f, 6.7f);
-     float TeleportYaw6 = 106f;
-     Quaternion TeleportRotation6 = transform.root.rotation;
-     TeleportRotation6 = Quaternion.Euler(TeleportRotation6.eulerAngles.x, TeleportYaw6, TeleportRotation6.eulerAngles.z);
-     transform.root.rotation = TeleportRotation6;
+     transform.root.rotation = Quaternion.Euler(transform.root.rotation.eulerAngles.x, 106f, transform.root.rotation.eulerAngles.z);
     }
     else
     if (EnvChoice == 8)
     {
-     transform.root.position = new Vector3(218.228f * -1, 25.18f * -1, 165.91f * -1);
-     int TeleportYaw7 = 0;
-     Quaternion TeleportRotation7 = transform.root.rotation;
-     TeleportRotation7 = Quaternion.Euler(TeleportRotation7.eulerAngles.x, TeleportYaw7, TeleportRotation7.eulerAngles.z);
-     transform.root.rotation = TeleportRotation7;
+     transform.root.position = new Vector3(-218.228f, -25.18f, -165.91f);
+     transform.root.rotation = Quaternion.Euler(transform.root.rotation.eulerAngles.x, 0, transform.root.rotation.eulerAngles.z);
     }
     else
     if (EnvChoice == 9)
     {
-     transform.root.position = new Vector3(33.79f * -1, 12.48f, 100.9f);
-     int TeleportYaw8 = 88;
-     Quaternion TeleportRotation8 = transform.root.rotation;
-     TeleportRotation8 = Quaternion.Euler(TeleportRotation8.eulerAngles.x, TeleportYaw8, TeleportRotation8.eulerAngles.z);
-     transform.root.rotation = TeleportRotation8;
+     transform.root.position = new Vector3(-33.79f, 12.48f, 100.9f);
+     transform.root.rotation = Quaternion.Euler(transform.root.rotation.eulerAngles.x, 88, transform.root.rotation.eulerAngles.z);
     }
     else
     if (EnvChoice == 10)
     {
-     transform.root.position = new Vector3(6.14f * -1, 71.95f, 7.344f * -1);
-     int TeleportYaw9 = 76;
-     Quaternion TeleportRotation9 = transform.root.rotation;
-     TeleportRotation9 = Quaternion.Euler(TeleportRotation9.eulerAngles.x, TeleportYaw9, TeleportRotation9.eulerAngles.z);
-     transform.root.rotation = TeleportRotation9;
+     transform.root.position = new Vector3(-6.14f, 71.95f, -7.344f);
+     transform.root.rotation = Quaternion.Euler(transform.root.rotation.eulerAngles.x, 76, transform.root.rotation.eulerAngles.z);
     }
     Instantiate(teleport_particle, transform.position, Quaternion.identity);
     GameManager.teleportingCam = true;
@@ -215,7 +187,7 @@ public partial class CarTrike : MonoBehaviour
    {
     // Airborne means wheeloff is set and flyLocked is false. On landing, the bump sound plays once
     // only if the previous step was airborne.
-    if (WheelTrike.wheeloff && WheelTrike.wheeloff && WheelTrike.wheeloff && !flyLocked)
+    if (WheelTrike.wheeloff && !flyLocked)
     {
      offGround = true;
     }
@@ -283,7 +255,7 @@ public partial class CarTrike : MonoBehaviour
      {
       // Braking only acts with at least one wheel down. It eases velocity toward zero at a rate of
       // 5 per second, and the remaining speed doubles as the brake volume.
-      if (!WheelTrike.wheeloff || !WheelTrike.wheeloff || !WheelTrike.wheeloff)
+      if (!WheelTrike.wheeloff)
       {
        rigidbody.velocity = Vector3.Lerp(rigidbody.velocity, new Vector3(0, 0, 0), Time.deltaTime * 5);
        float BrakeVolume = Vector3.Distance(rigidbody.velocity, new Vector3(0, 0, 0));
@@ -391,13 +363,12 @@ public partial class CarTrike : MonoBehaviour
     {
      // The exhaust z-velocity is set to -motorTorque/2 only for car_choice 1, and both pipes share
      // that value.
-     float ExhaustZVelocityRight = motorTorque / 2 * -1;
+     float ExhaustZVelocity = motorTorque / 2 * -1;
      Vector3 ExhaustRightVelocity = exhaust_r.localVelocity;
-     ExhaustRightVelocity.z = ExhaustZVelocityRight;
+     ExhaustRightVelocity.z = ExhaustZVelocity;
      exhaust_r.localVelocity = ExhaustRightVelocity;
-     float ExhaustZVelocityLeft = ExhaustZVelocityRight;
      Vector3 ExhaustLeftVelocity = exhaust_l.localVelocity;
-     ExhaustLeftVelocity.z = ExhaustZVelocityLeft;
+     ExhaustLeftVelocity.z = ExhaustZVelocity;
      exhaust_l.localVelocity = ExhaustLeftVelocity;
     }
    }
@@ -461,131 +432,114 @@ public partial class CarTrike : MonoBehaviour
  
  public virtual IEnumerator flashTrickmaster( object trick )
  {
-  object CurrentTrick = trick;
   // Fades each overlay in at 4 alpha per second up to 0.5, holds it for 0.3 s, and fades it out at
   // 1 per second. A full cycle takes about 0.93 s, and alpha is reset to 0 at the end so the next
   // flash starts clean.
-  if (RuntimeServices.EqualityOperator(CurrentTrick, 1))
+  if (RuntimeServices.EqualityOperator(trick, 1))
   {
-   float Trick1StartAlpha = 0f;
    Color Trick1StartColor = flash_superspin.color;
-   Trick1StartColor.a = Trick1StartAlpha;
+   Trick1StartColor.a = 0f;
    flash_superspin.color = Trick1StartColor;
    flash_superspin.enabled = true;
    while (flash_superspin.color.a < 0.5f)
    {
-    float Trick1RiseAlpha = flash_superspin.color.a + (Time.deltaTime * 4);
     Color Trick1RiseColor = flash_superspin.color;
-    Trick1RiseColor.a = Trick1RiseAlpha;
+    Trick1RiseColor.a += Time.deltaTime * 4;
     flash_superspin.color = Trick1RiseColor;
     yield return null;
    }
    yield return new WaitForSeconds(0.3f);
    while (flash_superspin.color.a > 0f)
    {
-    float Trick1FallAlpha = flash_superspin.color.a - Time.deltaTime;
     Color Trick1FallColor = flash_superspin.color;
-    Trick1FallColor.a = Trick1FallAlpha;
+    Trick1FallColor.a -= Time.deltaTime;
     flash_superspin.color = Trick1FallColor;
     yield return null;
    }
    flash_superspin.enabled = false;
-   float Trick1ResetAlpha = 0f;
    Color Trick1ResetColor = flash_superspin.color;
-   Trick1ResetColor.a = Trick1ResetAlpha;
+   Trick1ResetColor.a = 0f;
    flash_superspin.color = Trick1ResetColor;
   }
   else
-  if (RuntimeServices.EqualityOperator(CurrentTrick, 2))
+  if (RuntimeServices.EqualityOperator(trick, 2))
   {
-   float Trick2StartAlpha = 0f;
    Color Trick2StartColor = flash_hangtime.color;
-   Trick2StartColor.a = Trick2StartAlpha;
+   Trick2StartColor.a = 0f;
    flash_hangtime.color = Trick2StartColor;
    flash_hangtime.enabled = true;
    while (flash_hangtime.color.a < 0.5f)
    {
-    float Trick2RiseAlpha = flash_hangtime.color.a + (Time.deltaTime * 4);
     Color Trick2RiseColor = flash_hangtime.color;
-    Trick2RiseColor.a = Trick2RiseAlpha;
+    Trick2RiseColor.a += Time.deltaTime * 4;
     flash_hangtime.color = Trick2RiseColor;
     yield return null;
    }
    yield return new WaitForSeconds(0.3f);
    while (flash_hangtime.color.a > 0f)
    {
-    float Trick2FallAlpha = flash_hangtime.color.a - Time.deltaTime;
     Color Trick2FallColor = flash_hangtime.color;
-    Trick2FallColor.a = Trick2FallAlpha;
+    Trick2FallColor.a -= Time.deltaTime;
     flash_hangtime.color = Trick2FallColor;
     yield return null;
    }
    flash_hangtime.enabled = false;
-   float Trick2ResetAlpha = 0f;
    Color Trick2ResetColor = flash_hangtime.color;
-   Trick2ResetColor.a = Trick2ResetAlpha;
+   Trick2ResetColor.a = 0f;
    flash_hangtime.color = Trick2ResetColor;
   }
   else
-  if (RuntimeServices.EqualityOperator(CurrentTrick, 3))
+  if (RuntimeServices.EqualityOperator(trick, 3))
   {
-   float Trick3StartAlpha = 0f;
    Color Trick3StartColor = flash_hangtimeA.color;
-   Trick3StartColor.a = Trick3StartAlpha;
+   Trick3StartColor.a = 0f;
    flash_hangtimeA.color = Trick3StartColor;
    flash_hangtimeA.enabled = true;
    while (flash_hangtimeA.color.a < 0.5f)
    {
-    float Trick3RiseAlpha = flash_hangtimeA.color.a + (Time.deltaTime * 4);
     Color Trick3RiseColor = flash_hangtimeA.color;
-    Trick3RiseColor.a = Trick3RiseAlpha;
+    Trick3RiseColor.a += Time.deltaTime * 4;
     flash_hangtimeA.color = Trick3RiseColor;
     yield return null;
    }
    yield return new WaitForSeconds(0.3f);
    while (flash_hangtimeA.color.a > 0f)
    {
-    float Trick3FallAlpha = flash_hangtimeA.color.a - Time.deltaTime;
     Color Trick3FallColor = flash_hangtimeA.color;
-    Trick3FallColor.a = Trick3FallAlpha;
+    Trick3FallColor.a -= Time.deltaTime;
     flash_hangtimeA.color = Trick3FallColor;
     yield return null;
    }
    flash_hangtimeA.enabled = false;
-   float Trick3ResetAlpha = 0f;
    Color Trick3ResetColor = flash_hangtimeA.color;
-   Trick3ResetColor.a = Trick3ResetAlpha;
+   Trick3ResetColor.a = 0f;
    flash_hangtimeA.color = Trick3ResetColor;
   }
   else
-  if (RuntimeServices.EqualityOperator(CurrentTrick, 4))
+  if (RuntimeServices.EqualityOperator(trick, 4))
   {
-   float Trick4StartAlpha = 0f;
    Color Trick4StartColor = flash_hangtimeI.color;
-   Trick4StartColor.a = Trick4StartAlpha;
+   Trick4StartColor.a = 0f;
    flash_hangtimeI.color = Trick4StartColor;
    flash_hangtimeI.enabled = true;
    while (flash_hangtimeI.color.a < 0.5f)
    {
-    float Trick4RiseAlpha = flash_hangtimeI.color.a + (Time.deltaTime * 4);
     Color Trick4RiseColor = flash_hangtimeI.color;
-    Trick4RiseColor.a = Trick4RiseAlpha;
+    Trick4RiseColor.a += Time.deltaTime * 4;
     flash_hangtimeI.color = Trick4RiseColor;
     yield return null;
    }
    yield return new WaitForSeconds(0.3f);
    while (flash_hangtimeI.color.a > 0f)
    {
-    float Trick4FallAlpha = flash_hangtimeI.color.a - Time.deltaTime;
     Color Trick4FallColor = flash_hangtimeI.color;
-    Trick4FallColor.a = Trick4FallAlpha;
+    Trick4FallColor.a -= Time.deltaTime;
     flash_hangtimeI.color = Trick4FallColor;
     yield return null;
    }
    flash_hangtimeI.enabled = false;
-   float Trick4ResetAlpha = 0f;
    Color Trick4ResetColor = flash_hangtimeI.color;
-   Trick4ResetColor.a = Trick4ResetAlpha;
+   Trick4ResetColor.a = 0f;
    flash_hangtimeI.color = Trick4ResetColor;
   }
  }
