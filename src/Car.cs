@@ -556,7 +556,7 @@ public partial class Car : MonoBehaviour {
 	}
 	
 	public IEnumerator carControls () {
-		return new CompilerGenerated.CarControlsSequence(this).GetEnumerator();
+		return new CompilerGenerated.CarSequence(this).GetEnumerator();
 	}
 	
 	internal bool OffGround () {

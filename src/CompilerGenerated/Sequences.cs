@@ -42,21 +42,21 @@ namespace CompilerGenerated
 	}
 
 	/// <summary>
-	/// Every CarControlsSequence enumeration creates a new CarControlsEnumerator for the same Car.
+	/// Every CarSequence enumeration creates a new CarTeleportEnumerator for the same Car.
 	/// </summary>
 	[System.Serializable]
-	internal sealed class CarControlsSequence : GenericGenerator<object>
+	internal sealed class CarSequence : GenericGenerator<object>
 	{
 		internal Car Car;
 
-		public CarControlsSequence(Car owner)
+		public CarSequence(Car owner)
 		{
 			Car = owner;
 		}
 
 		public override IEnumerator<object> GetEnumerator()
 		{
-			return new CarControlsEnumerator(Car);
+			return new CarTeleportEnumerator(Car);
 		}
 	}
 

@@ -10,7 +10,7 @@ namespace CompilerGenerated
     /// GameManager flags and one-second cooldowns.
     /// </summary>
     [global::System.Serializable]
-    internal class CarControlsEnumerator : global::Boo.Lang.GenericGeneratorEnumerator<object>, IEnumerator
+    internal class CarTeleportEnumerator : global::Boo.Lang.GenericGeneratorEnumerator<object>, IEnumerator
     {
         internal int EnvChoice;
         internal int ResetRoll;
@@ -35,7 +35,7 @@ namespace CompilerGenerated
         internal global::UnityEngine.Quaternion RotationNine;
         internal Car Owner;
 
-        public CarControlsEnumerator(Car self_)
+        public CarTeleportEnumerator(Car self_)
         {
             Owner = self_;
         }
